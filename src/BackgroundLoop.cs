@@ -1,0 +1,58 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[Serializable]
+public class BackgroundLoop : MonoBehaviour
+{
+	public float speed;
+
+	public bool start;
+
+	public float warpPos;
+
+	public virtual void Start()
+	{
+		speed = 0.5f;
+		warpPos = 18.2f;
+		float aspect = GameObject.Find("Main Camera").GetComponent<Camera>().aspect;
+		// A backgroundCloud placed left of the origin starts at the left warp edge.
+		if (transform.position.x < 0 && (gameObject).name == "backgroundCloud")
+		{
+			float num = -warpPos;
+			Vector3 position = transform.position;
+			float x;
+			position.x = x = num;
+			Vector3 vector;
+			transform.position = vector = position;
+		}
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		if (start == flag)
+		{
+			transform.Translate(speed * Time.deltaTime, 0, 0);
+			// Reaching x = 18.2 wraps the object to -18.2, so it scrolls endlessly.
+			if (transform.position.x >= warpPos)
+			{
+				float num = -warpPos;
+				Vector3 position = transform.position;
+				float x;
+				position.x = x = num;
+				Vector3 vector;
+				transform.position = vector = position;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Nothing moves until this is called, as InfoPopUp does for "moving" objects.
+	/// </summary>
+	public virtual void setStart()
+	{
+		start = true;
+	}
+}

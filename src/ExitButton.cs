@@ -1,0 +1,61 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[Serializable]
+public class ExitButton : MonoBehaviour
+{
+	public bool flash;
+
+	public bool setLanguage;
+
+	public bool quit;
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		// The button is inert in the hub and on the end screen. In every other scene it highlights
+		// and reacts.
+		if (Application.loadedLevelName != "HUB" && Application.loadedLevelName != "EndScreen")
+		{
+			CustomFunctions.BlueHighlight(gameObject);
+			// A tap, the Escape key or the quit flag all trigger the same exit.
+			if ((CustomFunctions.IsPressedUp(gameObject) == flag || Input.GetKeyDown(KeyCode.Escape)) || quit == flag)
+			{
+				GetComponent<AudioSource>().Play();
+				Resources.UnloadUnusedAssets();
+				if (Application.loadedLevelName == "Observation")
+				{
+					((AppManager)GameObject.Find("AppManager").GetComponent(typeof(AppManager))).planeIndex = 5;
+					Application.LoadLevelAsync("EnemyPlaneClickThrough");
+				}
+				else if (Application.loadedLevelName == "MultiMedia" || Application.loadedLevelName == "3DGame" || Application.loadedLevelName == "ClothingPara")
+				{
+					// Before loading the hub, AppManager is told to go back and records planeIndex
+					// as the last level played.
+					GameObject.Find("AppManager").SendMessage("SetBack", true);
+					GameObject.Find("AppManager").SendMessage("SetLastLevelPlayed", ((AppManager)GameObject.Find("AppManager").GetComponent(typeof(AppManager))).planeIndex);
+					Application.LoadLevelAsync("HUB");
+				}
+				else if (Application.loadedLevelName != "HUB" && Application.loadedLevelName != "EnglishFrench")
+				{
+					Application.LoadLevelAsync("MultiMedia");
+				}
+				// Clearing quit makes a set flag cause exactly one exit.
+				quit = false;
+			}
+		}
+	}
+
+	public virtual void OnLevelWasLoaded(int level)
+	{
+		string language = ((AppManager)GameObject.Find("AppManager").GetComponent(typeof(AppManager))).language;
+		// The sprite is swapped once per component, from "MenuBar/<language>/<object name>".
+		if (language != string.Empty && !setLanguage)
+		{
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("MenuBar/", language), "/"), (gameObject).name), typeof(Sprite)) as Sprite;
+			setLanguage = true;
+		}
+	}
+}

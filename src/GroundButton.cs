@@ -1,0 +1,57 @@
+using System;
+using System.Collections;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[Serializable]
+public class GroundButton : MonoBehaviour
+{
+	public GameObject popUp;
+
+	public int nameNum;
+
+	public float targetAlpha;
+
+	public virtual void Start()
+	{
+		int num = 0;
+		Color color = GetComponent<Renderer>().material.color;
+		float a;
+		color.a = a = num;
+		Color color2;
+		GetComponent<Renderer>().material.color = color2 = color;
+		popUp = GameObject.Find("InfoPopUp");
+		// The seventh character of the name must be a digit; "Button1" gives 1. It selects the
+		// pop-up text and is used as an index 0-2 in InfoPopUp.
+		nameNum = int.Parse((gameObject).name.Substring(6, 1));
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		if (CustomFunctions.IsPressedUp(gameObject) == flag)
+		{
+			GetComponent<AudioSource>().Play();
+			popUp.SendMessage("PopUp", nameNum);
+			// A tap reveals this button and all its siblings. Every child of the parent needs a
+			// GroundButton.
+			targetAlpha = 1;
+			Transform child;
+			IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(transform.parent);
+			while (enumerator.MoveNext())
+			{
+				object current = enumerator.Current;
+				if (!(current is Transform))
+				{
+					current = RuntimeServices.Coerce(current, typeof(Transform));
+				}
+				child = (Transform)current;
+				((GroundButton)child.GetComponent(typeof(GroundButton))).targetAlpha = 1;
+				UnityRuntimeServices.Update(enumerator, child);
+			}
+		}
+		// Fades every frame toward targetAlpha, starting from the 0 set in Start.
+		CustomFunctions.Fade(gameObject, targetAlpha, 0.05f);
+	}
+}

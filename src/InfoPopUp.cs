@@ -1,0 +1,137 @@
+using System;
+
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[Serializable]
+public class InfoPopUp : MonoBehaviour
+{
+	public float targetAlpha;
+
+	public string language;
+
+	public AudioSource audioVoice;
+
+	public bool startExperence;
+
+	public int TextStartNum;
+
+	public int TextStartNumMax;
+
+	/// <summary>
+	/// One read flag per target text, indexed 0-2. All three true means every target has been read.
+	/// </summary>
+	public UnityScript.Lang.Array arr = new UnityScript.Lang.Array();
+
+	public virtual void Start()
+	{
+		arr.length = 3;
+		int num = 0;
+		Color color = GetComponent<Renderer>().material.color;
+		float a;
+		color.a = a = num;
+		Color color2;
+		GetComponent<Renderer>().material.color = color2 = color;
+		language = ((AppManager)GameObject.Find("AppManager").GetComponent(typeof(AppManager))).language;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ground/", language), "/TextStart"), TextStartNum), typeof(Sprite)) as Sprite;
+		audioVoice.clip = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ground/", language), "/Audio/voiceStart"), TextStartNum)) as AudioClip;
+		audioVoice.Play();
+		targetAlpha = 1;
+		TextStartNum = 1;
+		TextStartNumMax = 4;
+		GameObject.Find("GroundPlate").SendMessage("SetFade", 1);
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		CustomFunctions.Fade(gameObject, targetAlpha, 0.05f);
+		if (CustomFunctions.IsPressedUp(gameObject) == flag)
+		{
+			if (!startExperence)
+			{
+				// Each tap loads page TextStartNum and then increments it. With the maximum at 4,
+				// taps show pages 1-3. Subtitles tagged "special" receive the incremented number.
+				if (TextStartNum < TextStartNumMax)
+				{
+					((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ground/", language), "/TextStart"), TextStartNum), typeof(Sprite)) as Sprite;
+					audioVoice.Stop();
+					audioVoice.clip = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ground/", language), "/Audio/voiceStart"), TextStartNum)) as AudioClip;
+					audioVoice.Play();
+					TextStartNum++;
+					GameObject[] array = GameObject.FindGameObjectsWithTag("special");
+					int i = 0;
+					GameObject[] array2 = array;
+					for (int length = array2.Length; i < length; i++)
+					{
+						((array2[i])).SendMessage("SetPopUp", TextStartNum);
+					}
+				}
+				else
+				{
+					// After the last intro page the pop-up hides and the clouds start. The touch
+					// prompt appears, the ground plate fades, and subtitles get 0.
+					audioVoice.Stop();
+					startExperence = true;
+					targetAlpha = 0;
+					((Behaviour)GetComponent<Collider2D>()).enabled = false;
+					GameObject[] array3 = GameObject.FindGameObjectsWithTag("moving");
+					GameObject.Find("TouchATarget").SendMessage("SetFade", 1);
+					GameObject.Find("GroundPlate").SendMessage("SetFade", 0);
+					int j = 0;
+					GameObject[] array4 = array3;
+					int length;
+					for (length = array4.Length; j < length; j++)
+					{
+						((array4[j])).SendMessage("setStart");
+					}
+					GameObject[] array5 = GameObject.FindGameObjectsWithTag("special");
+					int k = 0;
+					GameObject[] array6 = array5;
+					for (int length2 = array6.Length; k < length2; k++)
+					{
+						((array6[k])).SendMessage("SetPopUp", 0);
+					}
+				}
+			}
+			else
+			{
+				// After the intro, a tap closes a target text. The touch prompt returns only while
+				// some target is unread.
+				targetAlpha = 0;
+				((Behaviour)GetComponent<Collider2D>()).enabled = false;
+				audioVoice.Stop();
+				if (RuntimeServices.EqualityOperator(arr[0], true) && RuntimeServices.EqualityOperator(arr[1], true) && RuntimeServices.EqualityOperator(arr[2], true))
+				{
+					GameObject.Find("TouchATarget").SendMessage("SetFade", 0);
+				}
+				else
+				{
+					GameObject.Find("TouchATarget").SendMessage("SetFade", 1);
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// Called by GroundButton with its digit. This shows Text&lt;n&gt;, plays voice&lt;n&gt; and
+	/// marks n read. TextNum must be 0-2 because arr has three slots.
+	/// </summary>
+	public virtual void PopUp(int TextNum)
+	{
+		targetAlpha = 1;
+		((Behaviour)GetComponent<Collider2D>()).enabled = true;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ground/", language), "/Text"), TextNum), typeof(Sprite)) as Sprite;
+		audioVoice.clip = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ground/", language), "/Audio/voice"), TextNum)) as AudioClip;
+		audioVoice.Play();
+		// The flag is set before the check, so the third target read slides out NextBar
+		// immediately.
+		arr[TextNum] = true;
+		GameObject.Find("TouchATarget").SendMessage("SetFade", 0);
+		if (RuntimeServices.EqualityOperator(arr[0], true) && RuntimeServices.EqualityOperator(arr[1], true) && RuntimeServices.EqualityOperator(arr[2], true))
+		{
+			GameObject.Find("NextBar").SendMessage("SlideOutNext");
+		}
+	}
+}
