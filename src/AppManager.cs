@@ -31,6 +31,50 @@ public class AppManager : MonoBehaviour
 	public bool spotterMission = true;
 
 
+	public bool back;
+	public bool groundEnemyFinishPath;
+
+	public virtual void Awake()
+	{
+		instance = this;
+		DontDestroyOnLoad(gameObject);
+		for (int i = 0; i < 9; i++)
+			planeList[i] = "plane" + i;
+		planeIndexMax = planeList.length - 1;
+	}
+
+	public virtual void Start()
+	{
+		PlayerPrefs.SetInt("completedScenes0", 1);
+	}
+
+	/// <summary>
+	/// Records where the finger is while it is down, for CustomFunctions.IsPressedUp on device.
+	/// </summary>
+	public virtual void Update()
+	{
+		if (Input.touchCount > 0)
+		{
+			tempPos = Input.GetTouch(0).position;
+			touchEnded = false;
+		}
+	}
+
+	public virtual void SetBack(bool value)
+	{
+		back = value;
+	}
+
+	public virtual void SetLastLevelPlayed(int level)
+	{
+		lastPlayedLevel = level;
+	}
+
+	public virtual void GroundEnemyFinishPath()
+	{
+		groundEnemyFinishPath = true;
+	}
+
 	public static AppManager GetInstance(){
 		return instance;
 	}

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public class Button : MonoBehaviour{
 	
+	public string language;
+	
 	public virtual void  Start (){
 		
 		float alph = 0;
@@ -22,6 +24,7 @@ public class Button : MonoBehaviour{
 		{
 			
 			this.GetComponent<AudioSource>().Play();
+			GameObject.Find("AppManager").GetComponent<AppManager>().language = language;
 			Resources.UnloadUnusedAssets();
 			
 			// The flag is written before the scene load starts, and PlayerPrefs keeps it across

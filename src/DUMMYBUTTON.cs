@@ -38,7 +38,7 @@ public class DUMMYBUTTON : MonoBehaviour
 			{
 				GameObject.Find("AppManager").GetComponent<AppManager>().planeIndex = planeNum;
 				Resources.UnloadUnusedAssets();
-				Application.LoadLevel("GroundSchool");
+				Application.LoadLevel("GroundSchool1");
 			}
 		// Moving the point off to (-50,-50) after every check makes a touch count for one frame
 		// only.

@@ -35,7 +35,7 @@ public class GroundSchool : MonoBehaviour
 				Application.LoadLevelAsync("EnemyPlaneClickThrough");
 			else if(next==6)
 				Application.LoadLevelAsync("AirWarfare");
-			else if(next==7)
+			else if(next==3)
 				Application.LoadLevel("AircraftTypes");
 		}
 		if (Lev == 3)

@@ -71,7 +71,7 @@ public class imageHighlight : MonoBehaviour
 			{
 				GameObject.Find("AppManager").GetComponent<AppManager>().planeIndex = planeNum;
 				Resources.UnloadUnusedAssets();
-				Application.LoadLevel("GroundSchool");
+				Application.LoadLevel("GroundSchool1");
 			}
 			else if(planeNum == 7)
 			{
