@@ -42,12 +42,13 @@ namespace Example
 			return c;
 		}
 
-		/// <summary>Each scene's orthographic camera, tagged MainCamera.</summary>
-		public static GameObject MainCamera()
+		/// <summary>Each scene's orthographic camera, tagged MainCamera, widened for narrow screens by CameraSize unless another fit is given.</summary>
+		public static GameObject MainCamera(Type fit = null)
 		{
 			GameObject go = Make("Main Camera", 0, 0, null, -10);
 			go.tag = "MainCamera";
 			go.AddComponent<Camera>();
+			go.AddComponent(fit ?? typeof(CameraSize));
 			return go;
 		}
 
@@ -58,6 +59,7 @@ namespace Example
 			MainCamera();
 			GameObject app = Make("AppManager", 0, 0);
 			app.AddComponent<AppManager>();
+			app.AddComponent<FramesPerSecond>();
 			GameObject slider = Target("HomeSlider", -11.8f, 0, 2, 10, app.transform);
 			slider.GetComponent<BoxCollider2D>().offset = new Vector2(3, 0);
 			slider.AddComponent<HomeSlider>();

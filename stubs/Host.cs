@@ -54,8 +54,8 @@ namespace UnityEngine
 		/// <summary>A pref as it stands from an earlier run: set without the log line.</summary>
 		public static void SetPref(string key, int value) { PlayerPrefs.prefs[key] = value; }
 
-		/// <summary>Opens a scene now, as Unity opens the first one.</summary>
-		public static void LoadScene(string name) { pendingScene = name; LoadPending(); }
+		/// <summary>Opens the first scene now, as Unity does at launch: with no OnLevelWasLoaded.</summary>
+		public static void LoadScene(string name) { pendingScene = name; LoadPending(false); }
 
 		/// <summary>One frame: Start, FixedUpdate, Update, OnGUI, due Invokes, destroys, then a pending scene load.</summary>
 		public static void Frame()
@@ -70,7 +70,7 @@ namespace UnityEngine
 			foreach (var due in invokes.Where(i => i.Key <= Time.time).ToList()) { invokes.Remove(due); due.Value(); }
 			foreach (Object o in pendingDestroy.ToList()) DestroyNow(o);
 			pendingDestroy.Clear();
-			LoadPending();
+			LoadPending(true);
 			Input.EndFrame();
 		}
 
@@ -101,7 +101,7 @@ namespace UnityEngine
 			objects.Remove(go);
 		}
 
-		static void LoadPending()
+		static void LoadPending(bool levelWasLoaded)
 		{
 			string name = pendingScene;
 			pendingScene = null;
@@ -122,6 +122,7 @@ namespace UnityEngine
 			try { scenes[index].Value(); }
 			finally { building = false; }
 			foreach (GameObject go in objects.Skip(before).ToList()) go.Wake();
+			if (!levelWasLoaded) return;
 			foreach (GameObject go in objects.Where(o => o.activeInHierarchy).ToList())
 				foreach (MonoBehaviour b in go.components.OfType<MonoBehaviour>().ToList())
 					Invoke(b, "OnLevelWasLoaded", index);
