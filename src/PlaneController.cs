@@ -6,4 +6,28 @@ using UnityEngine;
 public class PlaneController : MonoBehaviour
 {
 	public bool tiltActive;
+	public float firstTouchX;
+	public float degreesPerUnit = 10.0f;
+
+	/// <summary>
+	/// While one finger is down, its horizontal travel since it came down turns the plane through PlaneTilt.
+	/// When it lifts, the instruction shows again (InstructText reads tiltActive) and the NextBar slides out.
+	/// </summary>
+	public virtual void Update()
+	{
+		if (Input.touchCount == 1)
+		{
+			if (!tiltActive)
+			{
+				firstTouchX = CustomFunctions.GetTouchLoc().x;
+				tiltActive = true;
+			}
+			SendMessage("SetTilt", (CustomFunctions.GetTouchLoc().x - firstTouchX) * degreesPerUnit);
+		}
+		else if (tiltActive)
+		{
+			tiltActive = false;
+			GameObject.Find("NextBar").SendMessage("SlideOutNext");
+		}
+	}
 }
