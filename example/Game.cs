@@ -144,10 +144,12 @@ namespace Example
 			SpriteRenderer sr = go.GetComponent<SpriteRenderer>();
 			Renderer r = go.GetComponent<Renderer>();
 			Collider2D c = go.GetComponent<Collider2D>();
+			MeshFilter mf = go.GetComponent<MeshFilter>();
 			Host.Emit("show: " + name + " active=" + go.activeInHierarchy + " pos=" + t.position + " rot=" + t.eulerAngles + " scale=" + t.localScale
 				+ (sr != null ? " sprite=" + (sr.sprite == null ? "none" : sr.sprite.name) : "")
 				+ (r != null ? " alpha=" + r.material.color.a.ToString("F2", CultureInfo.InvariantCulture) + (r.enabled ? "" : " hidden") : "")
-				+ (c != null ? " collider=" + (c.enabled ? "on" : "off") : ""));
+				+ (c != null ? " collider=" + (c.enabled ? "on" : "off") : "")
+				+ (mf != null && r != null ? " material=" + r.material.name + " texture=" + (r.material.mainTexture == null ? "none" : r.material.mainTexture.name) + " mesh=" + (mf.mesh == null ? "none" : mf.mesh.name) : ""));
 		}
 	}
 }
