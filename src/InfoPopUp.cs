@@ -52,7 +52,7 @@ public class InfoPopUp : MonoBehaviour
 			if (!startExperence)
 			{
 				// Each tap loads page TextStartNum and then increments it. With the maximum at 4,
-				// taps show pages 1-3. Subtitles tagged "special" receive the incremented number.
+				// taps show pages 1-3. Subtitles tagged "special" receive the number of the page shown.
 				if (TextStartNum < TextStartNumMax)
 				{
 					((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ground/", language), "/TextStart"), TextStartNum), typeof(Sprite)) as Sprite;
@@ -65,7 +65,7 @@ public class InfoPopUp : MonoBehaviour
 					GameObject[] array2 = array;
 					for (int length = array2.Length; i < length; i++)
 					{
-						((array2[i])).SendMessage("SetPopUp", TextStartNum);
+						((array2[i])).SendMessage("SetPopUp", TextStartNum - 1);
 					}
 				}
 				else
