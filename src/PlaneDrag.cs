@@ -163,7 +163,7 @@ public class PlaneDrag:MonoBehaviour
 				// Runs every frame once slideOver is set, easing toward destination at factor
 				// 0.05.
 				transform.position=CustomFunctions.LerpEaseVector(transform.position,destination,sliderAnimationSpeed);
-			    GameObject.Find("arrows").SendMessage("setFade", true);
+			    GameObject.Find("arrows").SendMessage("SetFade", 0f);
 			    GameObject.Find("GUIManager").GetComponent<AudioSource>().Stop();
 			    experenceOver=true;
 				// Mode order is lift, gravity, drag, thrust; thrust has no successor, so no
