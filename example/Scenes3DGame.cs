@@ -21,6 +21,10 @@ namespace Example
 			Vehicle("TruckAllied", Vector3.zero, "1", road.Length, false).GetComponent<GroundMovement>().currentWaypoint = 1;
 			Vehicle("RailCart", new Vector3(-40, 0, 0), "2", rail.Length, true);
 			Add<Prop>(Make("Propeller", 0, 0), p => p.axis = new Vector3(0, 0, 1));
+			// The pause overlay: clear until a FadeToggle, which the game's pause (not in this part of the program) sends.
+			GameObject black = Make("black", 0, 0, null, -5);
+			black.AddComponent<SpriteRenderer>();
+			black.AddComponent<Black>();
 		}
 
 		static void Waypoints(string missionNum, Vector3[] route)

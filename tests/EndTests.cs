@@ -59,6 +59,8 @@ namespace Tests
 			GameObject title = GameObject.Find("congratulations");
 			Assert.Equal("EndScreen/French/congratulations", title.GetComponent<SpriteRenderer>().sprite.name);
 			Assert.True(title.GetComponent<Renderer>().material.color.a > 0.99f);
+			FramesPerSecond fps = Run.Get<FramesPerSecond>("AppManager");
+			Assert.Equal(60, fps.accum / fps.frames, 1);
 			Material background = GameObject.Find("background").GetComponent<Renderer>().material;
 			float offset = background.GetTextureOffset("_MainTex").x;
 			run.Do("tap tapTarget", "wait 60");
