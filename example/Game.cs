@@ -42,7 +42,7 @@ namespace Example
 				else if (args[i] == "--platform") Application.platform = (RuntimePlatform)Enum.Parse(typeof(RuntimePlatform), value);
 				else if (args[i] == "--pref") Host.SetPref(value.Split('=')[0], int.Parse(value.Split('=')[1]));
 			}
-			Host.LoadScene("EnglishFrench");
+			Host.LoadScene("EnglishFrench", true);
 		}
 
 		static float F(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
@@ -62,7 +62,7 @@ namespace Example
 					case "pinch": Pinch(new Vector2(F(w[1]), F(w[2])), F(w[3]), F(w[4]), w.Length > 5 ? int.Parse(w[5]) : 10); break;
 					case "key": Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1])); Frame(); break;
 					case "wait": for (int i = int.Parse(w[1]); i > 0; i--) Frame(); break;
-					case "load": Application.LoadLevel(w[1]); Frame(); break;
+					case "load": Frame(); Host.LoadScene(w[1]); break;
 					case "show": Show(line.Substring(line.IndexOf(' ') + 1).Trim()); break;
 					default: Host.Emit("unknown command: " + w[0]); break;
 				}

@@ -38,6 +38,8 @@ public class AppManager : MonoBehaviour
 	{
 		instance = this;
 		DontDestroyOnLoad(gameObject);
+		// No finger has been down yet, so there is no release to test.
+		touchEnded = true;
 		for (int i = 0; i < 9; i++)
 			planeList[i] = "plane" + i;
 		planeIndexMax = planeList.length - 1;

@@ -54,8 +54,8 @@ namespace UnityEngine
 		/// <summary>A pref as it stands from an earlier run: set without the log line.</summary>
 		public static void SetPref(string key, int value) { PlayerPrefs.prefs[key] = value; }
 
-		/// <summary>Opens the first scene now, as Unity does at launch: with no OnLevelWasLoaded.</summary>
-		public static void LoadScene(string name) { pendingScene = name; LoadPending(false); }
+		/// <summary>Opens a scene now, in place of any load the frame queued; the first one as Unity does at launch, with no OnLevelWasLoaded.</summary>
+		public static void LoadScene(string name, bool first = false) { pendingScene = name; LoadPending(!first); }
 
 		/// <summary>One frame: Start, FixedUpdate, Update, OnGUI, due Invokes, destroys, then a pending scene load.</summary>
 		public static void Frame()

@@ -23,7 +23,7 @@ namespace Tests
 				button.AddComponent<Button>();
 			});
 			Host.RegisterScene("Manuel", () => { });
-			Host.LoadScene("Start");
+			Host.LoadScene("Start", true);
 			Vector2 centre = new Vector2(Screen.width / 2, Screen.height / 2);
 			Input.SetTouches(centre);
 			Host.Frame();
