@@ -146,6 +146,7 @@ public class SpriteFrames : MonoBehaviour {
   {
     frameIndex = scrollAmount;    
     if(frameIndex < 0) frameIndex = maxFrames + frameIndex;  
+    GetComponent<SpriteRenderer>().sprite = Resources.Load("MultiMedia/" + currentPlane + "/PlaneFrame" + frameIndex, typeof(Sprite)) as Sprite;
   }
 
   public void SpawnPopUp()
