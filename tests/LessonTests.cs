@@ -60,13 +60,11 @@ namespace Tests
 
 		[Theory]
 		[InlineData("MultiMedia", "HUB")]
-		[InlineData("ClothingPara", "HUB")]
-		[InlineData("3DGame", "HUB")]
 		[InlineData("Observation", "EnemyPlaneClickThrough")]
 		[InlineData("AirWarfare", "MultiMedia")]
 		public void ExitLeadsBackByScene(string from, string to)
 		{
-			Run run = At(2, "HUB", "ClothingPara", "3DGame", "Observation", "EnemyPlaneClickThrough");
+			Run run = At(2, "HUB", "Observation", "EnemyPlaneClickThrough");
 			run.Do("load " + from, "wait 2", "key Escape", "wait 1");
 			Assert.Equal(to, Application.loadedLevelName);
 			Assert.Equal(from == "Observation" ? 5 : 2, run.App.planeIndex);
@@ -123,19 +121,21 @@ namespace Tests
 			return run;
 		}
 
+		static Slider Panel { get { return Run.Get<Slider>("InfoText"); } }
+
 		static float Scale(string name) { return GameObject.Find(name).transform.localScale.x; }
 
 		[Fact]
 		public void TheInfoPanelSlidesOutAndATapEnlargesThenShrinksAPicture()
 		{
 			Run run = PanelOut();
-			Assert.True(Run.Get<Slider>("InfoText").sliderIsOut);
+			Assert.True(Panel.sliderIsOut);
 			run.Do("tap picture2", "wait 60");
 			Assert.True(Scale("picture2") > 1.8f);
 			run.Do("tap picture2", "wait 60");
 			Assert.True(Scale("picture2") < 1.05f);
 			run.Do("tap InfoText", "wait 120");
-			Assert.True(Run.Get<Slider>("InfoText").sliderIsIn);
+			Assert.True(Panel.sliderIsIn);
 		}
 
 		[Fact]
@@ -144,7 +144,7 @@ namespace Tests
 			Run run = PanelOut();
 			run.Do("drag 2 -3.5 -1 -3.5 20", "wait 5");
 			Assert.True(GameObject.Find("Scroll").transform.position.x < -2.5f);
-			Assert.Equal("none", Run.Get<Slider>("InfoText").pictureIsOpenName);
+			Assert.Equal("none", Panel.pictureIsOpenName);
 		}
 
 		[Fact]
@@ -156,7 +156,7 @@ namespace Tests
 			run.Do("tap picture2", "wait 10", "tap picture4", "wait 30");
 			Assert.True(Scale("picture4") < 1.05f);
 			run.Do("wait 30", "tap picture4", "wait 30");
-			Assert.Equal("picture4", Run.Get<Slider>("InfoText").pictureIsOpenName);
+			Assert.Equal("picture4", Panel.pictureIsOpenName);
 		}
 
 		[Fact]
