@@ -11,7 +11,7 @@ namespace Tests
 			Run run = new Run().In("English");
 			run.App.planeIndex = plane;
 			run.Do("wait 1");
-			run.App.touchEnded = true;
+			run.App.touchEnded = true; // as the language tap leaves it
 			foreach (string scene in standIns) Host.RegisterScene(scene, () => Scenes.MainCamera());
 			return run;
 		}
