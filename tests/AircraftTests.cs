@@ -14,7 +14,6 @@ namespace Tests
 		static Run Open()
 		{
 			Run run = new Run().In("English");
-			Host.RegisterScene("GroundSchool3", () => Example.Scenes.MainCamera());
 			run.Do("load AircraftTypes");
 			return run;
 		}
@@ -35,8 +34,7 @@ namespace Tests
 			Assert.True(Off("fighter", 0, 0) < 0.1f);
 			Assert.True(At("bomber").y > 9 && At("transport").y < -9 && At("trainer").y < -9);
 
-			run.Do("tap NextBar", "wait 1");
-			Assert.Equal("GroundSchool3", Application.loadedLevelName);
+			Assert.Contains("scene: GroundSchool3", run.Do("tap NextBar"));
 		}
 
 		[Fact]

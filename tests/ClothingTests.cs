@@ -19,7 +19,6 @@ namespace Tests
 		public void AnItemShowsItsPicturesAndATappedPictureOpensInTheViewer()
 		{
 			Run run = Open();
-			Host.RegisterScene("HUB", () => Example.Scenes.MainCamera());
 			run.Do("tap BackgroundButton1", "wait 90");
 			Assert.True(GameObject.Find("NextBar").transform.position.x < 8);
 			Assert.Equal("ClothingPara/English/itemName1", Sprite("selectAnItem"));

@@ -10,7 +10,6 @@ namespace Tests
 		public void EndScreenShowsTheMedalOnceAndLeadsToTheHub()
 		{
 			Run run = new Run().In("English");
-			Host.RegisterScene("HUB", () => Example.Scenes.MainCamera());
 			run.Do("load EndScreen", "wait 2");
 			Assert.Contains("sound: Audio/endScreen (tapTarget)", run.Do("tap tapTarget"));
 			Assert.True(GameObject.Find("medal").activeInHierarchy);

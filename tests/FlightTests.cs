@@ -28,7 +28,6 @@ namespace Tests
 		public void EachDragPastItsMarkLeadsToTheNextModeAndThrustEndsTheLesson()
 		{
 			Run run = Open();
-			Host.RegisterScene("GroundSchool3", () => Scenes.MainCamera());
 			List<string> lines = run.Do("tap 0 0", "wait 140", "show Titlelift", "drag 0 -2.5 0 4", "wait 250",
 				"show arrows", "drag 0 -2.5 0 -6.5", "wait 250", "drag 0 -2.5 4.5 -2.5", "wait 250",
 				"drag 0 -2.5 -4.5 -2.5", "wait 120", "show NextBar", "tap NextBar");

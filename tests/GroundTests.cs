@@ -12,7 +12,6 @@ namespace Tests
 		public void GroundIntroPagesThenThreeTargetsLeadToGroundSchool3()
 		{
 			Run run = new Run().In("English");
-			Host.RegisterScene("GroundSchool3", () => Scenes.MainCamera());
 			Assert.Contains("sound: Ground/English/Audio/voiceStart0 (InfoPopUp)", run.Do("load Ground", "wait 5"));
 			run.Do("tap InfoPopUp", "wait 60");
 			Assert.Equal("Ground/English/TextStart1", Run.Get<SpriteRenderer>("InfoPopUp").sprite.name);
@@ -24,8 +23,8 @@ namespace Tests
 			Assert.Contains("sound: Ground/English/Audio/voice1 (InfoPopUp)", run.Do("tap Button1", "wait 60"));
 			Assert.True(Alpha("Button0") > 0.9f && Alpha("Button2") > 0.9f);
 			Assert.Equal("Ground/English/Text1", Run.Get<SpriteRenderer>("InfoPopUp").sprite.name);
-			run.Do("tap InfoPopUp", "tap Button0", "tap InfoPopUp", "tap Button2", "tap InfoPopUp", "wait 60", "tap NextBar", "wait 1");
-			Assert.Equal("GroundSchool3", Application.loadedLevelName);
+			run.Do("tap InfoPopUp", "tap Button0", "tap InfoPopUp", "tap Button2", "tap InfoPopUp", "wait 60");
+			Assert.Contains("scene: GroundSchool3", run.Do("tap NextBar"));
 		}
 
 		[Fact]

@@ -12,8 +12,6 @@ namespace Tests
 		static Run Hub(params string[] prefs)
 		{
 			Run run = new Run(prefs.SelectMany(p => new[] { "--pref", p }).ToArray());
-			foreach (string scene in new[] { "GroundSchool1", "ClothingPara", "3DGame", "MultiMedia" })
-				Host.RegisterScene(scene, () => Scenes.MainCamera());
 			run.Do("tap French", "wait 61");
 			return run;
 		}

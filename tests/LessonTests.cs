@@ -6,13 +6,11 @@ namespace Tests
 {
 	public class LessonTests
 	{
-		static Run At(int plane, params string[] standIns)
+		static Run At(int plane)
 		{
 			Run run = new Run().In("English");
 			run.App.planeIndex = plane;
 			run.Do("wait 1");
-			run.App.touchEnded = true; // as the language tap leaves it
-			foreach (string scene in standIns) Host.RegisterScene(scene, () => Scenes.MainCamera());
 			return run;
 		}
 
@@ -21,7 +19,7 @@ namespace Tests
 		[Fact]
 		public void TheLessonStepsPlayTheirVideosAndTheLastUnlocksTheNextLesson()
 		{
-			Run run = At(2, "Ground", "HUB");
+			Run run = At(2);
 			Assert.DoesNotContain(run.Do("load GroundSchool1", "wait 1"), l => l.StartsWith("movie"));
 			Assert.Equal("MultiMedia", Application.loadedLevelName);
 			Assert.Contains("movie: English/plane2/video2.m4v", run.Do("load GroundSchool2", "wait 1"));
@@ -43,14 +41,14 @@ namespace Tests
 		[InlineData(6, "AirWarfare")]
 		public void GroundSchool2OpensEachLessonsScene(int plane, string scene)
 		{
-			At(plane, scene).Do("load GroundSchool2", "wait 1");
+			At(plane).Do("load GroundSchool2", "wait 1");
 			Assert.Equal(scene, Application.loadedLevelName);
 		}
 
 		[Fact]
 		public void TheNextBarSlidesOutAndLeadsToTheNextStep()
 		{
-			Run run = At(2, "Ground");
+			Run run = At(2);
 			run.Do("load MultiMedia", "wait 60", "tap NextBar", "wait 1");
 			Assert.Equal("Ground", Application.loadedLevelName);
 			Run.Get<NextButton>("NextBar").SlideOutNext();
@@ -64,7 +62,7 @@ namespace Tests
 		[InlineData("AirWarfare", "MultiMedia")]
 		public void ExitLeadsBackByScene(string from, string to)
 		{
-			Run run = At(2, "HUB", "Observation", "EnemyPlaneClickThrough");
+			Run run = At(2);
 			run.Do("load " + from, "wait 2", "key Escape", "wait 1");
 			Assert.Equal(to, Application.loadedLevelName);
 			Assert.Equal(from == "Observation" ? 5 : 2, run.App.planeIndex);
