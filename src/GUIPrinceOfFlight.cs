@@ -77,6 +77,8 @@ public class GUIPrinceOfFlight : MonoBehaviour
 		plane.experenceOver = false;
 		plane.audioDone = false;
 		plane.introAnimationindex = 0;
+		// PlaneDrag hides the plane while it preloads its frames; it shows from the first fly-in.
+		plane.GetComponent<Renderer>().enabled = true;
 		if(Mode == "lift")
 		{
 			plane.audioVoice.clip = plane.liftVoice;

@@ -28,7 +28,7 @@ namespace Tests
 		public void EachDragPastItsMarkLeadsToTheNextModeAndThrustEndsTheLesson()
 		{
 			Run run = Open();
-			List<string> lines = run.Do("tap 0 0", "wait 140", "show Titlelift", "drag 0 -2.5 0 4", "wait 250",
+			List<string> lines = run.Do("tap 0 0", "wait 140", "show Plane", "show Titlelift", "drag 0 -2.5 0 4", "wait 250",
 				"show arrows", "drag 0 -2.5 0 -6.5", "wait 250", "drag 0 -2.5 4.5 -2.5", "wait 250",
 				"drag 0 -2.5 -4.5 -2.5", "wait 120", "show NextBar", "tap NextBar");
 			Assert.Equal(new[] { "Lift", "Gravity", "Drag", "Thrust" },
@@ -37,6 +37,7 @@ namespace Tests
 			Assert.Contains(lines, l => l.StartsWith("show: Titlelift") && l.Contains("pos=(-0.01, 4.00"));
 			Assert.Contains(lines, l => l.StartsWith("show: arrows") && l.Contains("alpha=0.00"));
 			Assert.Contains(lines, l => l.StartsWith("show: NextBar") && l.Contains("pos=(7.31"));
+			Assert.Contains(lines, l => l.StartsWith("show: Plane") && !l.Contains("hidden"));
 			Assert.Equal("scene: GroundSchool3", lines.Last());
 		}
 
