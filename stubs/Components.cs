@@ -10,7 +10,6 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public float orthographicSize = 5;
-		public bool orthographic = true;
 
 		public static Camera main
 		{
@@ -161,7 +160,6 @@ namespace UnityEngine
 
 	public class AnimationState
 	{
-		public string name;
 		public float speed = 1;
 	}
 
@@ -169,7 +167,6 @@ namespace UnityEngine
 	{
 		public List<AnimationState> states = new List<AnimationState>();
 		public IEnumerator GetEnumerator() { return states.GetEnumerator(); }
-		public bool Play() { Host.Emit("animation: " + gameObject.name); return true; }
 	}
 
 	public class ParticleSystem : Component
@@ -179,7 +176,6 @@ namespace UnityEngine
 
 	public class ParticleEmitter : Component
 	{
-		public bool emit = true;
 	}
 
 	public class GUIStyle

@@ -30,6 +30,7 @@ namespace UnityEngine
 		{
 			objects.Clear(); pendingDestroy.Clear(); invokes.Clear(); resources.Clear(); missing.Clear(); scenes.Clear();
 			PlayerPrefs.prefs.Clear();
+			Resources.placeholders.Clear();
 			pendingScene = null;
 			Application.loadedLevelName = ""; Application.loadedLevel = -1; Application.platform = RuntimePlatform.Android;
 			Time.time = 0; Time.frameCount = 0;

@@ -7,7 +7,7 @@ namespace UnityEngine
 {
 	public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android }
 	public enum FullScreenMovieControlMode { Full, Minimal, CancelOnInput, Hidden }
-	public enum KeyCode { None, Escape, Space, Return }
+	public enum KeyCode { None, Escape }
 
 	public class AsyncOperation { }
 
@@ -99,7 +99,7 @@ namespace UnityEngine
 
 	public static class Resources
 	{
-		static readonly Dictionary<string, Object> placeholders = new Dictionary<string, Object>();
+		internal static readonly Dictionary<string, Object> placeholders = new Dictionary<string, Object>();
 
 		/// <summary>An untyped load guesses the type from the folder: Audio/, Materials/ or Textures/.</summary>
 		public static Object Load(string path)
@@ -135,7 +135,6 @@ namespace UnityEngine
 		public static void InitState(int seed) { random = new System.Random(seed); }
 		public static float value { get { return (float)random.NextDouble(); } }
 		public static float Range(float min, float max) { return min + (float)random.NextDouble() * (max - min); }
-		public static int Range(int min, int max) { return max <= min ? min : random.Next(min, max); }
 	}
 
 	public static class Debug
