@@ -16,7 +16,7 @@ namespace Tests
 			Assert.Equal(1, run.Do("wait 150", "tap tapTarget", "wait 150").Count(l => l == "particles: medal"));
 			Assert.Equal(1, GameObject.Find("medal").transform.localScale.x, 1);
 			Assert.True(GameObject.Find("firstScreen").transform.position.y > 11.9f);
-			Assert.DoesNotContain(run.Lines, l => l.StartsWith("sound: Audio/endScreen") && run.Lines.IndexOf(l) != run.Lines.LastIndexOf(l));
+			Assert.Single(run.Lines, l => l.StartsWith("sound: Audio/endScreen"));
 			run.Do("tap MenuReturnButton");
 			Assert.Equal("HUB", Application.loadedLevelName);
 		}
