@@ -17,12 +17,13 @@ public class PlaneController : MonoBehaviour
 	{
 		if (Input.touchCount == 1)
 		{
+			float touchX = CustomFunctions.GetTouchLoc().x;
 			if (!tiltActive)
 			{
-				firstTouchX = CustomFunctions.GetTouchLoc().x;
+				firstTouchX = touchX;
 				tiltActive = true;
 			}
-			SendMessage("SetTilt", (CustomFunctions.GetTouchLoc().x - firstTouchX) * degreesPerUnit);
+			SendMessage("SetTilt", (touchX - firstTouchX) * degreesPerUnit);
 		}
 		else if (tiltActive)
 		{

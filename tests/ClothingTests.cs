@@ -13,23 +13,21 @@ namespace Tests
 			return run;
 		}
 
-		static string Sprite(string name) { return GameObject.Find(name).GetComponent<SpriteRenderer>().sprite.name; }
-
 		[Fact]
 		public void AnItemShowsItsPicturesAndATappedPictureOpensInTheViewer()
 		{
 			Run run = Open();
 			run.Do("tap BackgroundButton1", "wait 90");
 			Assert.True(GameObject.Find("NextBar").transform.position.x < 8);
-			Assert.Equal("ClothingPara/English/itemName1", Sprite("selectAnItem"));
-			Assert.Equal("ClothingPara/subItems1/subItem0", Sprite("picture0"));
+			Assert.Equal("ClothingPara/English/itemName1", Run.Sprite("selectAnItem"));
+			Assert.Equal("ClothingPara/subItems1/subItem0", Run.Sprite("picture0"));
 			PopUpImage viewer = Run.Get<PopUpImage>("PopUpImage");
 			run.Do("drag 0 -3 -3 -3", "wait 5");
 			Assert.False(viewer.fadeActive);
 			run.Do("tap picture2", "wait 60");
 			Assert.True(viewer.fadeActive);
-			Assert.Equal("ClothingPara/subItems1/subItem2", Sprite("PopUpImage"));
-			Assert.Equal("ClothingPara/English/InfoText/subItems1/subItem2", Sprite("PopUpImageText"));
+			Assert.Equal("ClothingPara/subItems1/subItem2", Run.Sprite("PopUpImage"));
+			Assert.Equal("ClothingPara/English/InfoText/subItems1/subItem2", Run.Sprite("PopUpImageText"));
 			Assert.True(GameObject.Find("black").GetComponent<Renderer>().material.color.a > 0.9f);
 			Assert.False(Run.Get<Scroll>("Scroll").enabled);
 			Assert.True(GameObject.Find("NextBar").transform.position.x > 10);
@@ -51,15 +49,15 @@ namespace Tests
 
 			run.Do("tap BackgroundButton2");
 			Assert.True(panel.isRefreshing);
-			Assert.Equal("ClothingPara/subItems4/subItem0", Sprite("picture0"));
+			Assert.Equal("ClothingPara/subItems4/subItem0", Run.Sprite("picture0"));
 			Assert.DoesNotContain("sound: Audio/click (BackgroundButton3)", run.Do("tap BackgroundButton3", "wait 20"));
 			Assert.True(GameObject.Find("selectAnItem").GetComponent<Renderer>().material.color.a < 0.2f);
-			Assert.Equal("ClothingPara/English/itemName4", Sprite("selectAnItem"));
+			Assert.Equal("ClothingPara/English/itemName4", Run.Sprite("selectAnItem"));
 
 			run.Do("wait 30");
 			Assert.False(panel.sliderIsOut);
-			Assert.Equal("ClothingPara/subItems2/subItem0", Sprite("picture0"));
-			Assert.Equal("ClothingPara/English/itemName2", Sprite("selectAnItem"));
+			Assert.Equal("ClothingPara/subItems2/subItem0", Run.Sprite("picture0"));
+			Assert.Equal("ClothingPara/English/itemName2", Run.Sprite("selectAnItem"));
 			Assert.Equal(0, scroll.maxScroll);
 			Assert.False(GameObject.Find("picture5").GetComponent<Collider2D>().enabled);
 			Assert.True(panel.isRefreshing);

@@ -14,8 +14,6 @@ namespace Tests
 			return run;
 		}
 
-		static string Sprite(string name) { return Run.Get<SpriteRenderer>(name).sprite.name; }
-
 		[Fact]
 		public void TheLessonStepsPlayTheirVideosAndTheLastUnlocksTheNextLesson()
 		{
@@ -81,11 +79,11 @@ namespace Tests
 		{
 			Run run = At(0);
 			run.Do("load MultiMedia", "wait 60");
-			Assert.Equal("MultiMedia/plane0/PlaneFrame33", Sprite("Plane"));
-			Assert.Equal("MultiMedia/English/plane0/plane0", Sprite("title"));
+			Assert.Equal("MultiMedia/plane0/PlaneFrame33", Run.Sprite("Plane"));
+			Assert.Equal("MultiMedia/English/plane0/plane0", Run.Sprite("title"));
 			GameObject first = GameObject.Find("PopUpInfoButton1");
 			run.Do("tap rightArrow", "wait 60");
-			Assert.Equal("MultiMedia/plane0/PlaneFrame10", Sprite("Plane"));
+			Assert.Equal("MultiMedia/plane0/PlaneFrame10", Run.Sprite("Plane"));
 			Assert.Equal(new Vector3(0.73f, 0.13f, 0), GameObject.Find("PopUpInfoButton1").transform.position);
 			Assert.True(first == null);
 		}
@@ -95,12 +93,12 @@ namespace Tests
 		{
 			Run run = At(0);
 			run.Do("load MultiMedia", "wait 60", "tap PopUpInfoButton1", "wait 30");
-			Assert.Equal("MultiMedia/iconLighter", Sprite("PopUpInfoButton1"));
+			Assert.Equal("MultiMedia/iconLighter", Run.Sprite("PopUpInfoButton1"));
 			run.Do("tap PopUpInfoButton2", "wait 30");
-			Assert.Equal("MultiMedia/icon", Sprite("PopUpInfoButton1"));
-			Assert.Equal("MultiMedia/iconLighter", Sprite("PopUpInfoButton2"));
+			Assert.Equal("MultiMedia/icon", Run.Sprite("PopUpInfoButton1"));
+			Assert.Equal("MultiMedia/iconLighter", Run.Sprite("PopUpInfoButton2"));
 			run.Do("tap -7.5 4", "wait 30");
-			Assert.Equal("MultiMedia/icon", Sprite("PopUpInfoButton2"));
+			Assert.Equal("MultiMedia/icon", Run.Sprite("PopUpInfoButton2"));
 		}
 
 		[Fact]
@@ -108,7 +106,7 @@ namespace Tests
 		{
 			Run run = At(0);
 			run.Do("load MultiMedia", "wait 60", "drag 3 0 -3 0 30");
-			Assert.Equal("MultiMedia/plane0/PlaneFrame10", Sprite("Plane"));
+			Assert.Equal("MultiMedia/plane0/PlaneFrame10", Run.Sprite("Plane"));
 			Assert.True(Run.Get<Renderer>("SwipeMessage").material.color.a < 0.5f);
 		}
 
@@ -162,7 +160,7 @@ namespace Tests
 		{
 			Run run = At(4);
 			run.Do("load LocatePlane", "wait 1");
-			Assert.Equal("LocatePlane/backgroundplane4", Sprite("LocatePlane"));
+			Assert.Equal("LocatePlane/backgroundplane4", Run.Sprite("LocatePlane"));
 			run.Do("key Escape", "wait 1");
 			Assert.Equal("AirWarfare", Application.loadedLevelName);
 			run.Do("load LocatePlane", "tap 3 2");

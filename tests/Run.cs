@@ -39,5 +39,7 @@ namespace Tests
 		public AppManager App { get { return GameObject.Find("AppManager").GetComponent<AppManager>(); } }
 
 		public static T Get<T>(string name) where T : class { return Host.FindAny(name).GetComponent<T>(); }
+
+		public static string Sprite(string name) { return Get<SpriteRenderer>(name).sprite.name; }
 	}
 }
