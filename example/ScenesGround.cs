@@ -10,7 +10,7 @@ namespace Example
 		static void Ground()
 		{
 			MainCamera();
-			GameObject popUp = Target("InfoPopUp", 0, 0.5f, 12, 7, null, -1);
+			GameObject popUp = Target("InfoPopUp", 0, 0, 12, 8, null, -1);
 			AudioSource voice = popUp.AddComponent<AudioSource>();
 			Add<InfoPopUp>(popUp, p => p.audioVoice = voice);
 			Transform targets = Make("Targets", 0, 0).transform;

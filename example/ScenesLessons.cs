@@ -84,7 +84,8 @@ namespace Example
 				picture.AddComponent<PictureEnlarge>();
 				Sound(picture, "Audio/picture");
 			}
-			Make("closeButton", 6, 3, null, -1).AddComponent<SpriteRenderer>().gameObject.AddComponent<ClosePictureButton>();
+			// The close hint sits on the enlarged picture's corner, in front, with no collider: a tap on it closes the picture.
+			Make("closeButton", 2, 2.1f, null, -1).AddComponent<SpriteRenderer>().gameObject.AddComponent<ClosePictureButton>();
 		}
 	}
 }

@@ -62,6 +62,15 @@ public class AppManager : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// A release is tested on the first frame with no touches only, after every Update; one that no object took is dropped.
+	/// </summary>
+	public virtual void LateUpdate()
+	{
+		if (Input.touchCount == 0)
+			touchEnded = true;
+	}
+
 	public virtual void SetBack(bool value)
 	{
 		back = value;

@@ -58,14 +58,14 @@ namespace UnityEngine
 		/// <summary>Opens a scene now, in place of any load the frame queued; the first one as Unity does at launch, with no OnLevelWasLoaded.</summary>
 		public static void LoadScene(string name, bool first = false) { pendingScene = name; LoadPending(!first); }
 
-		/// <summary>One frame: Start, FixedUpdate, Update, OnGUI, due Invokes, destroys, then a pending scene load.</summary>
+		/// <summary>One frame: Start, FixedUpdate, Update, LateUpdate, OnGUI, due Invokes, destroys, then a pending scene load.</summary>
 		public static void Frame()
 		{
 			Time.frameCount++;
 			Time.time += Time.deltaTime;
 			foreach (MonoBehaviour b in Running())
 				if (!b.started) { b.started = true; Call(b, "Start"); }
-			foreach (string message in new[] { "FixedUpdate", "Update", "OnGUI" })
+			foreach (string message in new[] { "FixedUpdate", "Update", "LateUpdate", "OnGUI" })
 				foreach (MonoBehaviour b in Running())
 					if (b.started) Call(b, message);
 			foreach (var due in invokes.Where(i => i.Key <= Time.time).ToList()) { invokes.Remove(due); due.Value(); }

@@ -13,7 +13,8 @@ namespace Tests
 		{
 			Run run = new Run().In("English");
 			Assert.Contains("sound: Ground/English/Audio/voiceStart0 (InfoPopUp)", run.Do("load Ground", "wait 5"));
-			run.Do("tap InfoPopUp", "wait 60");
+			// During the intro the pop-up covers the targets wholly: a tap on a target's lower edge pages the intro.
+			run.Do("tap 0 -3.6", "wait 60");
 			Assert.Equal("Ground/English/TextStart1", Run.Get<SpriteRenderer>("InfoPopUp").sprite.name);
 			Assert.True(GameObject.Find("SubTitle1").transform.position.x > -1);
 			Assert.True(GameObject.Find("SubTitle2").transform.position.x < -10);

@@ -49,6 +49,14 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ATapThatNoObjectTakesIsDroppedAndDoesNotFireLater()
+		{
+			Run run = new Run();
+			Assert.DoesNotContain("scene: GroundSchool1", run.Do("tap French", "wait 1", "tap 0 -2", "wait 70"));
+			Assert.Contains("scene: GroundSchool1", run.Do("tap picture0"));
+		}
+
+		[Fact]
 		public void ADoneLessonGetsItsCheckAndTheWheelStartsOnTheNext()
 		{
 			Run run = Hub("completedScenes1=1");

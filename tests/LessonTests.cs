@@ -122,13 +122,13 @@ namespace Tests
 		static float Scale(string name) { return GameObject.Find(name).transform.localScale.x; }
 
 		[Fact]
-		public void TheInfoPanelSlidesOutAndATapEnlargesThenShrinksAPicture()
+		public void TheInfoPanelSlidesOutAndATapEnlargesAPictureThatATapOnItsCloseHintShrinks()
 		{
 			Run run = PanelOut();
 			Assert.True(Panel.sliderIsOut);
 			run.Do("tap picture2", "wait 60");
 			Assert.True(Scale("picture2") > 1.8f);
-			run.Do("tap picture2", "wait 60");
+			run.Do("tap closeButton", "wait 60");
 			Assert.True(Scale("picture2") < 1.05f);
 			run.Do("tap InfoText", "wait 120");
 			Assert.True(Panel.sliderIsIn);
