@@ -45,18 +45,19 @@ public class FramesPerSecond : MonoBehaviour
 
 	public virtual void Update()
 	{
-		timeleft -= Time.deltaTime;
-		// accum sums per-frame rates scaled by timeScale, so accum/frames is the average fps. For
-		// example, 30 frames of 0.0167 s each give about 1800 / 30 = 60.
-		accum += Time.timeScale / Time.deltaTime;
-		frames++;
-		// The average restarts every updateInterval seconds.
+		// The average restarts every updateInterval seconds, on the frame after the interval ends,
+		// so OnGUI shows the completed average and never divides by zero frames.
 		if (timeleft <= 0)
 		{
 			timeleft = updateInterval;
 			accum = 0;
 			frames = 0;
 		}
+		timeleft -= Time.deltaTime;
+		// accum sums per-frame rates scaled by timeScale, so accum/frames is the average fps. For
+		// example, 30 frames of 0.0167 s each give about 1800 / 30 = 60.
+		accum += Time.timeScale / Time.deltaTime;
+		frames++;
 	}
 
 	/// <summary>

@@ -156,7 +156,7 @@ public class GroundMovement : MonoBehaviour
 			if (slowDownToStop == flag && speed > 0)
 			{
 				// Speed drops by 1/25 per second, so from 0.15 it reaches 0 in about 3.75 s.
-				speed -= Time.deltaTime / 25;
+				speed = Mathf.Max(speed - Time.deltaTime / 25, 0);
 			}
 			// A nonzero crashOffset marks a crash. When crashTimer runs out the component is
 			// removed and the vehicle stops where it is.
@@ -171,7 +171,7 @@ public class GroundMovement : MonoBehaviour
 					Destroy(this);
 				}
 			}
-			if (currentWaypoint < waypoint.Length)
+			if (currentWaypoint < totalWaypoints)
 			{
 				if (waypoint[currentWaypoint] != null)
 				{
@@ -198,10 +198,10 @@ public class GroundMovement : MonoBehaviour
 			}
 			else if (loop)
 			{
-				// Looping reverses the array and restarts at index 0, so the route is driven back
+				// Looping reverses the found waypoints and restarts at index 0, so the route is driven back
 				// the other way.
 				currentWaypoint = 0;
-				System.Array.Reverse(waypoint);
+				System.Array.Reverse(waypoint, 0, totalWaypoints);
 			}
 		}
 	}

@@ -12,7 +12,8 @@ public class Prop : MonoBehaviour
 	public virtual void Update()
 	{
 		// Turns axis * 100 degrees per second, independent of frame rate.
-		transform.Rotate (axis*Time.deltaTime*100);
+		if (!pause)
+			transform.Rotate (axis*Time.deltaTime*100);
 	}
 	public virtual void isPaused(bool paused)
 	{

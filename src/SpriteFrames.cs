@@ -227,8 +227,8 @@ public class SpriteFrames : MonoBehaviour {
         if(Time.frameCount % 2 == 0)
         frameIndex--;
 
-        // Reaching 0 or less sets the index to maxFrames.
-        if(frameIndex <= 0) frameIndex = maxFrames;    
+        // Going below 0 wraps to the last frame, maxFrames - 1.
+        if(frameIndex < 0) frameIndex = maxFrames - 1;    
       
         atGoalFrame();
 

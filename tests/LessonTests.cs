@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Example;
 using UnityEngine;
 using Xunit;
@@ -86,6 +88,12 @@ namespace Tests
 			Assert.Equal("MultiMedia/plane0/PlaneFrame10", Run.Sprite("Plane"));
 			Assert.Equal(new Vector3(0.73f, 0.13f, 0), GameObject.Find("PopUpInfoButton1").transform.position);
 			Assert.True(first == null);
+
+			// Back left from 10 to 33 passes frame 0 and wraps to the last frame, 34.
+			run.Do("tap leftArrow");
+			List<string> frames = new List<string>();
+			for (int n = 0; n < 60; n++) { run.Do("wait 1"); frames.Add(Run.Sprite("Plane")); }
+			Assert.Equal("10 9 8 7 6 5 4 3 2 1 0 34 33", string.Join(" ", frames.Distinct().Select(f => f.Substring(28))));
 		}
 
 		[Fact]
