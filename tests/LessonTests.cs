@@ -93,7 +93,7 @@ namespace Tests
 			run.Do("tap leftArrow");
 			List<string> frames = new List<string>();
 			for (int n = 0; n < 60; n++) { run.Do("wait 1"); frames.Add(Run.Sprite("Plane")); }
-			Assert.Equal("10 9 8 7 6 5 4 3 2 1 0 34 33", string.Join(" ", frames.Distinct().Select(f => f.Substring(28))));
+			Assert.Equal("10 9 8 7 6 5 4 3 2 1 0 34 33", string.Join(" ", frames.Distinct().Select(f => f.Replace("MultiMedia/plane0/PlaneFrame", ""))));
 		}
 
 		[Fact]
