@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 [Serializable]
@@ -54,7 +53,7 @@ public class ExitButton : MonoBehaviour
 		// The sprite is swapped once per component, from "MenuBar/<language>/<object name>".
 		if (language != string.Empty && !setLanguage)
 		{
-			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("MenuBar/", language), "/"), (gameObject).name), typeof(Sprite)) as Sprite;
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Resources.Load("MenuBar/" + language + "/" + gameObject.name, typeof(Sprite)) as Sprite;
 			setLanguage = true;
 		}
 	}

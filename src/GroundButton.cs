@@ -1,7 +1,5 @@
 using System;
-using System.Collections;
 using UnityEngine;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 [Serializable]
@@ -37,18 +35,9 @@ public class GroundButton : MonoBehaviour
 			// A tap reveals this button and all its siblings. Every child of the parent needs a
 			// GroundButton.
 			targetAlpha = 1;
-			Transform child;
-			IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(transform.parent);
-			while (enumerator.MoveNext())
+			foreach (Transform child in transform.parent)
 			{
-				object current = enumerator.Current;
-				if (!(current is Transform))
-				{
-					current = RuntimeServices.Coerce(current, typeof(Transform));
-				}
-				child = (Transform)current;
 				((GroundButton)child.GetComponent(typeof(GroundButton))).targetAlpha = 1;
-				UnityRuntimeServices.Update(enumerator, child);
 			}
 		}
 		// Fades every frame toward targetAlpha, starting from the 0 set in Start.

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 /// <summary>
@@ -70,10 +69,10 @@ public class GroundMovement : MonoBehaviour
 			// Waypoints are found by name from 1 upward until the first missing number, so
 			// waypoint[n-1] holds number n. The array must already be large enough, and missionNum
 			// must be set before Start.
-			while (GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Mission", missionNum), "GroundWaypoint"), i + 1)) != null)
+			while (GameObject.Find("Mission" + missionNum + "GroundWaypoint" + (i + 1)) != null)
 			{
 				i++;
-				waypoint[i - 1] = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Mission", missionNum), "GroundWaypoint"), i)).transform;
+				waypoint[i - 1] = GameObject.Find("Mission" + missionNum + "GroundWaypoint" + i).transform;
 			}
 			totalWaypoints = i;
 			speed = 0.15f;
@@ -97,23 +96,23 @@ public class GroundMovement : MonoBehaviour
 				transform.rotation = waypoint[currentWaypoint].rotation;
 				currentWaypoint++;
 			}
-			((Renderer)PlaneLOD0.GetComponent(typeof(Renderer))).material = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition("3DGame/Materials/", typeOfGroundEnemy), "Material")) as Material;
-			((Renderer)PlaneLOD0.GetComponent(typeof(Renderer))).material.mainTexture = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("3DGame/Textures/GroundEnemies/", typeOfGroundEnemy), typeOfTruck), "Diffuse")) as Texture;
-			((MeshFilter)PlaneLOD0.GetComponent(typeof(MeshFilter))).mesh = (Mesh)Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("3DGame/Models/GroundEnemies/", typeOfVehicle), typeOfGroundEnemy), "_LOD0"), typeof(Mesh));
-			((Renderer)PlaneLOD1.GetComponent(typeof(Renderer))).material = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition("3DGame/Materials/", typeOfGroundEnemy), "Material")) as Material;
-			((Renderer)PlaneLOD1.GetComponent(typeof(Renderer))).material.mainTexture = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("3DGame/Textures/GroundEnemies/", typeOfGroundEnemy), typeOfTruck), "Diffuse")) as Texture;
-			((MeshFilter)PlaneLOD1.GetComponent(typeof(MeshFilter))).mesh = (Mesh)Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("3DGame/Models/GroundEnemies/", typeOfVehicle), typeOfGroundEnemy), "_LOD1"), typeof(Mesh));
-			((Renderer)PlaneLOD2.GetComponent(typeof(Renderer))).material = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition("3DGame/Materials/", typeOfGroundEnemy), "Material")) as Material;
-			((Renderer)PlaneLOD2.GetComponent(typeof(Renderer))).material.mainTexture = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("3DGame/Textures/GroundEnemies/", typeOfGroundEnemy), typeOfTruck), "Diffuse")) as Texture;
-			((MeshFilter)PlaneLOD2.GetComponent(typeof(MeshFilter))).mesh = (Mesh)Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("3DGame/Models/GroundEnemies/", typeOfVehicle), typeOfGroundEnemy), "_LOD2"), typeof(Mesh));
+			((Renderer)PlaneLOD0.GetComponent(typeof(Renderer))).material = Resources.Load("3DGame/Materials/" + typeOfGroundEnemy + "Material") as Material;
+			((Renderer)PlaneLOD0.GetComponent(typeof(Renderer))).material.mainTexture = Resources.Load("3DGame/Textures/GroundEnemies/" + typeOfGroundEnemy + typeOfTruck + "Diffuse") as Texture;
+			((MeshFilter)PlaneLOD0.GetComponent(typeof(MeshFilter))).mesh = (Mesh)Resources.Load("3DGame/Models/GroundEnemies/" + typeOfVehicle + typeOfGroundEnemy + "_LOD0", typeof(Mesh));
+			((Renderer)PlaneLOD1.GetComponent(typeof(Renderer))).material = Resources.Load("3DGame/Materials/" + typeOfGroundEnemy + "Material") as Material;
+			((Renderer)PlaneLOD1.GetComponent(typeof(Renderer))).material.mainTexture = Resources.Load("3DGame/Textures/GroundEnemies/" + typeOfGroundEnemy + typeOfTruck + "Diffuse") as Texture;
+			((MeshFilter)PlaneLOD1.GetComponent(typeof(MeshFilter))).mesh = (Mesh)Resources.Load("3DGame/Models/GroundEnemies/" + typeOfVehicle + typeOfGroundEnemy + "_LOD1", typeof(Mesh));
+			((Renderer)PlaneLOD2.GetComponent(typeof(Renderer))).material = Resources.Load("3DGame/Materials/" + typeOfGroundEnemy + "Material") as Material;
+			((Renderer)PlaneLOD2.GetComponent(typeof(Renderer))).material.mainTexture = Resources.Load("3DGame/Textures/GroundEnemies/" + typeOfGroundEnemy + typeOfTruck + "Diffuse") as Texture;
+			((MeshFilter)PlaneLOD2.GetComponent(typeof(MeshFilter))).mesh = (Mesh)Resources.Load("3DGame/Models/GroundEnemies/" + typeOfVehicle + typeOfGroundEnemy + "_LOD2", typeof(Mesh));
 		}
 		else if (isTrailLeader == flag || isRailCart == flag)
 		{
 			GameObject.Find("AppManager");
-			while (GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Mission", missionNum), "GroundWaypoint"), i + 1)) != null)
+			while (GameObject.Find("Mission" + missionNum + "GroundWaypoint" + (i + 1)) != null)
 			{
 				i++;
-				waypoint[i - 1] = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Mission", missionNum), "GroundWaypoint"), i)).transform;
+				waypoint[i - 1] = GameObject.Find("Mission" + missionNum + "GroundWaypoint" + i).transform;
 			}
 			// Rail carts and trail leaders keep their scene materials. They use a 10-unit arrival
 			// radius and speed 0.2.

@@ -1,7 +1,6 @@
 using System;
 
 using UnityEngine;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 [Serializable]
@@ -34,8 +33,8 @@ public class InfoPopUp : MonoBehaviour
 		Color color2;
 		GetComponent<Renderer>().material.color = color2 = color;
 		language = ((AppManager)GameObject.Find("AppManager").GetComponent(typeof(AppManager))).language;
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ground/", language), "/TextStart"), TextStartNum), typeof(Sprite)) as Sprite;
-		audioVoice.clip = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ground/", language), "/Audio/voiceStart"), TextStartNum)) as AudioClip;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Resources.Load("Ground/" + language + "/TextStart" + TextStartNum, typeof(Sprite)) as Sprite;
+		audioVoice.clip = Resources.Load("Ground/" + language + "/Audio/voiceStart" + TextStartNum) as AudioClip;
 		audioVoice.Play();
 		targetAlpha = 1;
 		TextStartNum = 1;
@@ -55,9 +54,9 @@ public class InfoPopUp : MonoBehaviour
 				// taps show pages 1-3. Subtitles tagged "special" receive the number of the page shown.
 				if (TextStartNum < TextStartNumMax)
 				{
-					((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ground/", language), "/TextStart"), TextStartNum), typeof(Sprite)) as Sprite;
+					((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Resources.Load("Ground/" + language + "/TextStart" + TextStartNum, typeof(Sprite)) as Sprite;
 					audioVoice.Stop();
-					audioVoice.clip = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ground/", language), "/Audio/voiceStart"), TextStartNum)) as AudioClip;
+					audioVoice.clip = Resources.Load("Ground/" + language + "/Audio/voiceStart" + TextStartNum) as AudioClip;
 					audioVoice.Play();
 					TextStartNum++;
 					GameObject[] array = GameObject.FindGameObjectsWithTag("special");
@@ -102,7 +101,7 @@ public class InfoPopUp : MonoBehaviour
 				targetAlpha = 0;
 				((Behaviour)GetComponent<Collider2D>()).enabled = false;
 				audioVoice.Stop();
-				if (RuntimeServices.EqualityOperator(arr[0], true) && RuntimeServices.EqualityOperator(arr[1], true) && RuntimeServices.EqualityOperator(arr[2], true))
+				if (arr[0] is true && arr[1] is true && arr[2] is true)
 				{
 					GameObject.Find("TouchATarget").SendMessage("SetFade", 0);
 				}
@@ -122,14 +121,14 @@ public class InfoPopUp : MonoBehaviour
 	{
 		targetAlpha = 1;
 		((Behaviour)GetComponent<Collider2D>()).enabled = true;
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ground/", language), "/Text"), TextNum), typeof(Sprite)) as Sprite;
-		audioVoice.clip = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ground/", language), "/Audio/voice"), TextNum)) as AudioClip;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Resources.Load("Ground/" + language + "/Text" + TextNum, typeof(Sprite)) as Sprite;
+		audioVoice.clip = Resources.Load("Ground/" + language + "/Audio/voice" + TextNum) as AudioClip;
 		audioVoice.Play();
 		// The flag is set before the check, so the third target read slides out NextBar
 		// immediately.
 		arr[TextNum] = true;
 		GameObject.Find("TouchATarget").SendMessage("SetFade", 0);
-		if (RuntimeServices.EqualityOperator(arr[0], true) && RuntimeServices.EqualityOperator(arr[1], true) && RuntimeServices.EqualityOperator(arr[2], true))
+		if (arr[0] is true && arr[1] is true && arr[2] is true)
 		{
 			GameObject.Find("NextBar").SendMessage("SlideOutNext");
 		}

@@ -1,7 +1,6 @@
 using System;
 
 using UnityEngine;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 [Serializable]

@@ -1,4 +1,4 @@
-// Stand-in for UnityScript's runtime (UnityScript.Lang): the untyped, growing Array and the enumerator helpers.
+// Stand-in for UnityScript's runtime (UnityScript.Lang): the untyped, growing Array.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -27,11 +27,5 @@ namespace UnityScript.Lang
 
 		public void Add(object value) { items.Add(value); }
 		public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
-	}
-
-	public static class UnityRuntimeServices
-	{
-		public static IEnumerator GetEnumerator(object obj) { return ((IEnumerable)obj).GetEnumerator(); }
-		public static void Update(IEnumerator e, object value) { }
 	}
 }
