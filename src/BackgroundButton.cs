@@ -27,10 +27,9 @@ public class BackgroundButton : MonoBehaviour
 
 	public virtual void  Update()
 	{
-		bool isTrue = true;
 		CustomFunctions.BlueHighlight(gameObject);
 		// Taps are ignored while the pop-up image is shown or while a panel swap is running.
-		if (CustomFunctions.IsPressedUp(gameObject) == isTrue && (((PopUpImage) PopUpImageObj.GetComponent(typeof(PopUpImage))).fadeActive == false) && (((Slider) infoText.GetComponent(typeof(Slider))).isRefreshing == false))
+		if (CustomFunctions.IsPressedUp(gameObject) && (((PopUpImage) PopUpImageObj.GetComponent(typeof(PopUpImage))).fadeActive == false) && (((Slider) infoText.GetComponent(typeof(Slider))).isRefreshing == false))
 		{
 			// First choice: slide the panel out and load its images. Choosing a different item
 			// starts the swap sequence below.
@@ -52,7 +51,7 @@ public class BackgroundButton : MonoBehaviour
 			GetComponent<AudioSource>().Play();
 		}
 
-		if (refreshSlider == isTrue)
+		if (refreshSlider)
 			RefreshSlider();
 	}
 	/// <summary>
@@ -61,19 +60,18 @@ public class BackgroundButton : MonoBehaviour
 	/// </summary>
 	public virtual void  RefreshSlider()
 	{
-		bool isTrue = true;
 		((Slider) infoText.GetComponent(typeof(Slider))).isRefreshing = true;
-		if (moveItIn == isTrue)
+		if (moveItIn)
 			((Slider) infoText.GetComponent(typeof(Slider))).slideOut = false;
 		// Images are swapped only once the panel is fully in, so the change is not seen.
-		if (((Slider) infoText.GetComponent(typeof(Slider))).sliderIsIn == isTrue)
+		if (((Slider) infoText.GetComponent(typeof(Slider))).sliderIsIn)
 		{
 			loadNewImages();
 			moveItIn = false;
 			((Slider) infoText.GetComponent(typeof(Slider))).slideOut = true;
 		}
 		// The swap ends only after the slide-in step is done and the panel is fully out again.
-		if (!moveItIn && (((Slider) infoText.GetComponent(typeof(Slider))).sliderIsOut == isTrue))
+		if (!moveItIn && (((Slider) infoText.GetComponent(typeof(Slider))).sliderIsOut))
 		{
 			refreshSlider = false;
 			((Slider) infoText.GetComponent(typeof(Slider))).isRefreshing = false;

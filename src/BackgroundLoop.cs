@@ -30,8 +30,7 @@ public class BackgroundLoop : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (start == flag)
+		if (start)
 		{
 			transform.Translate(speed * Time.deltaTime, 0, 0);
 			// Reaching x = 18.2 wraps the object to -18.2, so it scrolls endlessly.

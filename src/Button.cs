@@ -14,13 +14,11 @@ public class Button : MonoBehaviour{
 	}
 	
 	public virtual void  Update (){
-		var isEnabled = true;
-		
 		CustomFunctions.Fade(this.gameObject, 1, 0.005f);
 		
 		CustomFunctions.BlueHighlight(this.gameObject);
 		
-		if(CustomFunctions.IsPressedUp(this.gameObject) == isEnabled)
+		if(CustomFunctions.IsPressedUp(this.gameObject))
 		{
 			
 			this.GetComponent<AudioSource>().Play();

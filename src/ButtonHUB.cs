@@ -18,9 +18,8 @@ public class ButtonHUB : MonoBehaviour
 	}
 	public virtual void Update() 
 	{
-		bool trueBool = true;
 		CustomFunctions.BlueHighlight(gameObject);
-		if (CustomFunctions.IsPressedUp(gameObject) == trueBool) 
+		if (CustomFunctions.IsPressedUp(gameObject)) 
 		{
 			GameObject.Find("wheelMenu").GetComponent<WheelRotation2>().direction = direction;
 			GetComponent<AudioSource>().Play();

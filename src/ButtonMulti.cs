@@ -21,8 +21,6 @@ public class ButtonMulti : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool b = true;
-
 		CustomFunctions.BlueHighlight(this.gameObject);
 		CustomFunctions.Fade(this.gameObject,pingPong,0.1f);
 		// pingPong swings between 0.6 and 1.0, taking two seconds per leg. Fade uses the value
@@ -35,7 +33,7 @@ public class ButtonMulti : MonoBehaviour
 		// only while sliderIsIn is true; otherwise it shrinks to zero.
 		sliderIn = !(slider.GetComponent(typeof(Slider)) as Slider).sliderIsIn;
 		
-		if(CustomFunctions.IsPressedUp(gameObject) == b && sliderIn == false)
+		if(CustomFunctions.IsPressedUp(gameObject) && sliderIn == false)
 			{
 				(GameObject.Find("Plane").GetComponent(typeof(SpriteFrames)) as SpriteFrames).direction = direction;
 				GetComponent<AudioSource>().Play();

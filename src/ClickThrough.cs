@@ -11,10 +11,9 @@ public class ClickThrough : MonoBehaviour{
 
 	public virtual void  Update (){
 	
-		var isEnabled = true;
 		// num runs 0 to 2, and presses after the last frame are ignored. Reaching 2 slides the
 		// NextBar out.
-		if(CustomFunctions.IsPressedUp(this.gameObject) == isEnabled && num < 2)
+		if(CustomFunctions.IsPressedUp(this.gameObject) && num < 2)
 		{
 			num = num + 1;
 			

@@ -17,15 +17,14 @@ public class CloseButton : MonoBehaviour
 
 	public virtual void  Update()
 	{
-		bool isTrue = true;
 		CustomFunctions.BlueHighlight(gameObject);
-		if (((PopUpImage) popUp.GetComponent(typeof(PopUpImage))).fadeActive == isTrue)
+		if (((PopUpImage) popUp.GetComponent(typeof(PopUpImage))).fadeActive)
 		{
 			// The collider follows visibility, so the button can be tapped only while the pop-up
 			// is shown. When hidden it cannot be hit.
 			gameObject.GetComponent<Collider2D>().enabled = true;
 			CustomFunctions.Fade(gameObject, 1f, 0.05f);
-			if (CustomFunctions.IsPressedUp(gameObject) == isTrue)
+			if (CustomFunctions.IsPressedUp(gameObject))
 			{
 				((PopUpImage) popUp.GetComponent(typeof(PopUpImage))).fadeActive = false;
 				 ((AudioSource) this.GetComponent(typeof(AudioSource))).Play();

@@ -19,11 +19,9 @@ public class ClothingManager : MonoBehaviour
 
 	public virtual void  Update()
 	{
-		bool isTrue = true;
-
 		// The info panel does not take touches when picture0 has no sprite or while the pop-up
 		// image is shown.
-		if (((SpriteRenderer) picture0.GetComponent(typeof(SpriteRenderer))).sprite == null || ((PopUpImage) PopUpImageObj.GetComponent(typeof(PopUpImage))).fadeActive == isTrue)
+		if (((SpriteRenderer) picture0.GetComponent(typeof(SpriteRenderer))).sprite == null || ((PopUpImage) PopUpImageObj.GetComponent(typeof(PopUpImage))).fadeActive)
 			InfoText.GetComponent<Collider2D>().enabled = false;
 		else
 			InfoText.GetComponent<Collider2D>().enabled = true;

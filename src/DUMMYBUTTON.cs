@@ -29,12 +29,10 @@ public class DUMMYBUTTON : MonoBehaviour
 	}
 	public virtual void isImagedTouched()
 	{
-		bool trueBool = true;
-		
 		// Touches are ignored while Scroll reports a swipe. testBool bypasses both this check and
 		// the collider test.
-		if(!scroll.GetComponent<Scroll>().swiped || testBool == trueBool)
-			if(GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos) && touchActive == trueBool || testBool == trueBool)
+		if(!scroll.GetComponent<Scroll>().swiped || testBool)
+			if(GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos) && touchActive || testBool)
 			{
 				GameObject.Find("AppManager").GetComponent<AppManager>().planeIndex = planeNum;
 				Resources.UnloadUnusedAssets();

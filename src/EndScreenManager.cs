@@ -8,9 +8,7 @@ public class EndScreenManager : MonoBehaviour{
 	public virtual void  Start (){}
 	public virtual void  Update (){
 		
-		var onOff = true;
-		
-		if(CustomFunctions.IsPressedUp(this.gameObject) == onOff)
+		if(CustomFunctions.IsPressedUp(this.gameObject))
 		{
 			this.GetComponent<AudioSource>().Play();
 			firstScreen.SendMessage("Move");

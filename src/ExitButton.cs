@@ -13,14 +13,13 @@ public class ExitButton : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// The button is inert in the hub and on the end screen. In every other scene it highlights
 		// and reacts.
 		if (Application.loadedLevelName != "HUB" && Application.loadedLevelName != "EndScreen")
 		{
 			CustomFunctions.BlueHighlight(gameObject);
 			// A tap, the Escape key or the quit flag all trigger the same exit.
-			if ((CustomFunctions.IsPressedUp(gameObject) == flag || Input.GetKeyDown(KeyCode.Escape)) || quit == flag)
+			if ((CustomFunctions.IsPressedUp(gameObject) || Input.GetKeyDown(KeyCode.Escape)) || quit)
 			{
 				GetComponent<AudioSource>().Play();
 				Resources.UnloadUnusedAssets();

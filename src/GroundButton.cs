@@ -27,8 +27,7 @@ public class GroundButton : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (CustomFunctions.IsPressedUp(gameObject) == flag)
+		if (CustomFunctions.IsPressedUp(gameObject))
 		{
 			GetComponent<AudioSource>().Play();
 			popUp.SendMessage("PopUp", nameNum);

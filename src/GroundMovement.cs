@@ -61,7 +61,6 @@ public class GroundMovement : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool flag = true;
 		totalWaypoints = 13;
 		character = (CharacterController)GetComponent(typeof(CharacterController));
 		if (!isRailCart && !isTrailLeader)
@@ -106,7 +105,7 @@ public class GroundMovement : MonoBehaviour
 			((Renderer)PlaneLOD2.GetComponent(typeof(Renderer))).material.mainTexture = Resources.Load("3DGame/Textures/GroundEnemies/" + typeOfGroundEnemy + typeOfTruck + "Diffuse") as Texture;
 			((MeshFilter)PlaneLOD2.GetComponent(typeof(MeshFilter))).mesh = (Mesh)Resources.Load("3DGame/Models/GroundEnemies/" + typeOfVehicle + typeOfGroundEnemy + "_LOD2", typeof(Mesh));
 		}
-		else if (isTrailLeader == flag || isRailCart == flag)
+		else if (isTrailLeader || isRailCart)
 		{
 			GameObject.Find("AppManager");
 			while (GameObject.Find("Mission" + missionNum + "GroundWaypoint" + (i + 1)) != null)
@@ -143,7 +142,6 @@ public class GroundMovement : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		bool flag = true;
 		if (!pause)
 		{
 			// The message is sent every physics step while the vehicle is on its last waypoint,
@@ -152,7 +150,7 @@ public class GroundMovement : MonoBehaviour
 			{
 				GameObject.Find("AppManager").SendMessage("GroundEnemyFinishPath");
 			}
-			if (slowDownToStop == flag && speed > 0)
+			if (slowDownToStop && speed > 0)
 			{
 				// Speed drops by 1/25 per second, so from 0.15 it reaches 0 in about 3.75 s.
 				speed = Mathf.Max(speed - Time.deltaTime / 25, 0);

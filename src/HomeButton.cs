@@ -7,13 +7,12 @@ public class HomeButton : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool trueBool = true;
 		string currentLevel = Application.loadedLevelName;
 		// The button does nothing while the HUB scene is loaded.
 		if(currentLevel != "HUB")
 		{
 			CustomFunctions.BlueHighlight(gameObject);
-			if(CustomFunctions.IsPressedUp(gameObject) == trueBool)
+			if(CustomFunctions.IsPressedUp(gameObject))
 			{
 				GetComponent<AudioSource>().Play();
 				Resources.UnloadUnusedAssets();

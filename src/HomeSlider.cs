@@ -51,11 +51,10 @@ public class HomeSlider : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool b = true;
 		// In HUB the slider is neither redrawn nor moved, so it keeps whatever state it had.
 		if(Application.loadedLevelName != "HUB")
 			{
-				if(CustomFunctions.IsPressed(gameObject) == b)
+				if(CustomFunctions.IsPressed(gameObject))
 				child3.GetComponent<Renderer>().material.color = new Color(0,0.8f,1,1);
 				else
 				child3.GetComponent<Renderer>().material.color = new Color(1,1,1,1);
@@ -71,7 +70,7 @@ public class HomeSlider : MonoBehaviour
 				}
 				else
 				{ 
-				if(CustomFunctions.IsPressedUp(gameObject) == b)
+				if(CustomFunctions.IsPressedUp(gameObject))
 					{
 					slideOut = !slideOut;
 					GetComponent<AudioSource>().Play();
@@ -84,7 +83,7 @@ public class HomeSlider : MonoBehaviour
 			
 			// Child3 is turned 180 degrees about Y while the slider is out and back to 0 while it
 			// is in.
-			if(slideOut == b)
+			if(slideOut)
 				{
 					float valSlide;
 					valSlide = CustomFunctions.LerpEase(transform.position.x, slideOutPos, 0.05f);

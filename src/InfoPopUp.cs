@@ -44,9 +44,8 @@ public class InfoPopUp : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		CustomFunctions.Fade(gameObject, targetAlpha, 0.05f);
-		if (CustomFunctions.IsPressedUp(gameObject) == flag)
+		if (CustomFunctions.IsPressedUp(gameObject))
 		{
 			if (!startExperence)
 			{

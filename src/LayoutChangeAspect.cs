@@ -13,8 +13,6 @@ public class LayoutChangeAspect : MonoBehaviour {
 	
 	public virtual void Awake()
 	{
-		bool b = true;
-		
 		float aspect;
 			
 		aspect = GameObject.Find("Main Camera").GetComponent<Camera>().aspect;
@@ -49,7 +47,7 @@ public class LayoutChangeAspect : MonoBehaviour {
 			{
 				aspect -= 1.777f;
 				aspect *=1;
-				if(moveDownToggle == b)
+				if(moveDownToggle)
 					{
 						float valY;
 						valY = Mathf.Abs(aspect) + transform.position.y;

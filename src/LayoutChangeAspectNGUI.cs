@@ -6,7 +6,6 @@ public class LayoutChangeAspectNGUI : MonoBehaviour
 	
 	public virtual void Awake()
 	{
-		bool trueBool = true;
 		float calcAspectRatio = GameObject.Find("Camera").GetComponent<Camera>().aspect; //aspect ratio of device
 		// Offsets the element from a 16:9 layout. On 4:3, (1.333 - 1.777) * 280 ≈ -124, so it
 		// moves 124 units up, or down if moveDownToggle is set. Wider screens use a factor of 100
@@ -25,7 +24,7 @@ public class LayoutChangeAspectNGUI : MonoBehaviour
 		{
 			calcAspectRatio -= 1.777f;
 			calcAspectRatio *= 100;
-			if(moveDownToggle == trueBool)
+			if(moveDownToggle)
 				transform.localPosition = new Vector3(transform.localPosition.x, Mathf.Abs(calcAspectRatio) + transform.localPosition.y, transform.localPosition.z);
 			else
 				transform.localPosition = new Vector3(transform.localPosition.x, transform.localPosition.y-Mathf.Abs(calcAspectRatio), transform.localPosition.z);

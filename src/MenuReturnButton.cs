@@ -25,8 +25,6 @@ public class MenuReturnButton : MonoBehaviour{
 	
 	public virtual void  Update (){
 	
-		var isEnabled = true;
-		
 		// At 0.005 per frame, alpha needs about 460 frames to reach 90%.
 		CustomFunctions.Fade(this.gameObject, 1, 0.005f);
 		
@@ -34,7 +32,7 @@ public class MenuReturnButton : MonoBehaviour{
 		
 		this.transform.position = CustomFunctions.LerpEaseVector(this.transform.position, targetPos, 0.05f);
 		
-		if(CustomFunctions.IsPressedUp(this.gameObject) == isEnabled)
+		if(CustomFunctions.IsPressedUp(this.gameObject))
 		{
 			
 			this.GetComponent<AudioSource>().Play();

@@ -11,11 +11,9 @@ public class MoveToPosition : MonoBehaviour{
 	
 	public virtual void  Update (){
 	
-	var isEnabled = true;
-	
 	// Idle until Move arrives, by SendMessage from EndScreenManager. It then eases toward
 	// targetPos every frame.
-	if(moveToPos == isEnabled)
+	if(moveToPos)
 	{
 		this.transform.position = CustomFunctions.LerpEaseVector(this.transform.position, targetPos, 0.05f);
 	}

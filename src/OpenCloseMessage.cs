@@ -24,13 +24,11 @@ public class OpenCloseMessage : MonoBehaviour {
 	/// </summary>
 	public virtual void Update()
 	{
-		bool b = true;
-		
 		bool valSlider;
 		
 		valSlider = (slider.GetComponent(typeof(Slider)) as Slider).slideOut;
 		
-		if(valSlider == b)
+		if(valSlider)
 			{
 				(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = Resources.Load(Application.loadedLevelName+"/"+language+"/close",typeof(Sprite)) as Sprite;
 			}

@@ -119,12 +119,11 @@ public class PictureEnlarge : MonoBehaviour {
 	/// </summary>
 	public virtual void isImagedTouched ()
 	{
-		bool b = true;
 		if((scroll.GetComponent(typeof(Scroll)) as Scroll).swiped == false)
 		{
 		if(timer == 5)
 			{
-				if(GetComponent<Collider2D>() == Physics2D.OverlapPoint (touchPos) && touchActive == b)
+				if(GetComponent<Collider2D>() == Physics2D.OverlapPoint (touchPos) && touchActive)
 					{
 						if((infoText.GetComponent(typeof(Slider)) as Slider).pictureIsOpenName == "none" ||(infoText.GetComponent(typeof(Slider)) as Slider).pictureIsOpenName == this.gameObject.name)
 						{
@@ -171,8 +170,7 @@ public class PictureEnlarge : MonoBehaviour {
 	
 	public virtual void scaleImage ()
 	{
-		bool b = true;
-		if(enlarge == b)
+		if(enlarge)
 			{
 				transform.position = CustomFunctions.LerpEaseVector(transform.position, largePos, 0.1f);
 				transform.localEulerAngles = CustomFunctions.LerpEaseVector(transform.localEulerAngles, new Vector3(0,0,largeRot), 0.1f);

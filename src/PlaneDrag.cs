@@ -72,7 +72,6 @@ public class PlaneDrag:MonoBehaviour
 
 	public void movePlane ()
 	{
-		var cm=true;
 		mode=((GUIPrinceOfFlight)GameObject.Find("GUIManager").GetComponent(typeof(GUIPrinceOfFlight))).mode;
 		// Dragging is allowed only once the fly-in index has reached half its maximum and the GUI
 		// has left start mode.
@@ -158,7 +157,7 @@ public class PlaneDrag:MonoBehaviour
 			}else if((!(transform.position.y<=triggleLocationLift)&&mode=="lift")||(!(transform.position.x>=triggleLocationThrust)&&mode=="thrust")||(!(transform.position.x<=triggleLocationDrag)&&mode=="drag")||(!(transform.position.y>=triggleLocationGravity)&&mode=="gravity")){
           	     slideOver=true;
 			}
-			if(slideOver==cm)
+			if(slideOver)
 			{
 				// Runs every frame once slideOver is set, easing toward destination at factor
 				// 0.05.

@@ -35,7 +35,6 @@ public class PlaneOld : MonoBehaviour
 
 	public virtual void  Update()
 	{
-		bool isTrue = true;
 		//no other plane can be pulled as long as this one is being pulled.
 		if (Input.touchCount == 1 && !inTriggerBox && ((((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeTouchedName == gameObject.name || (((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeTouchedName == "none"))
 		{
@@ -48,7 +47,7 @@ public class PlaneOld : MonoBehaviour
 			{
 				(((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeTouchedName = gameObject.name;
 				//set the original position
-				if (setOriginalPos == isTrue)
+				if (setOriginalPos)
 				{
 					//set and keep the 2D location that was originally touched
 					originalPos = transform.parent.gameObject.transform.position;
@@ -70,7 +69,7 @@ public class PlaneOld : MonoBehaviour
 		else
 		{
 			//release the plane, and return it to the set original position (in the middle of the screen).
-			if ((((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).reset == isTrue)
+			if ((((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).reset)
 			{
 				// Each frame covers 3% of the remaining distance, so the plane slows as it nears
 				// startPos and never lands exactly on it. The speed depends on the frame rate.
@@ -102,7 +101,7 @@ public class PlaneOld : MonoBehaviour
 				}
 
 				//while a plane is in the trigger box, every other plane is cleared off the screen.
-				if ((((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeInTriggerBox == isTrue)
+				if ((((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeInTriggerBox)
 					//move the plane to the nearer edge of the screen (top or bottom).
 					if (!(transform.parent.gameObject.transform.position.y <= 0))
 					{

@@ -69,7 +69,6 @@ public class Planes : MonoBehaviour
 
 	public virtual void  Update()
 	{
-		bool isTrue = true;
 		if (experenceStart == false)
 		{
 			// Keeps the plane parked at x = 30 until the manager reports that the experience has
@@ -79,7 +78,7 @@ public class Planes : MonoBehaviour
 		}
 
 		//prevents more than one plane from being clicked.
-		if (CustomFunctions.IsPressedUp(gameObject) == isTrue && ((((PlaneManager) planeManager.GetComponent(typeof(PlaneManager))).planeInTriggerBox) == false))
+		if (CustomFunctions.IsPressedUp(gameObject) && ((((PlaneManager) planeManager.GetComponent(typeof(PlaneManager))).planeInTriggerBox) == false))
 		{
 			// Once one plane sets planeInTriggerBox, any plane whose Update runs later sees it set
 			// and ignores taps, even in the same frame.
@@ -90,7 +89,7 @@ public class Planes : MonoBehaviour
 			((PlaneManager) planeManager.GetComponent(typeof(PlaneManager))).planeNameInBox = gameObject.name;
 			planeTouched = true;
 		}
-		if (planeTouched == isTrue)
+		if (planeTouched)
 		{
 			transform.parent.gameObject.transform.position = CustomFunctions.LerpEaseVector(transform.parent.gameObject.transform.position, placementBoxPos, planeClearScreenSpeed);
 
@@ -103,7 +102,7 @@ public class Planes : MonoBehaviour
 			}
 
 		}
-		if (((((PlaneManager) planeManager.GetComponent(typeof(PlaneManager))).planeInTriggerBox) == isTrue) && planeTouched == false)
+		if (((((PlaneManager) planeManager.GetComponent(typeof(PlaneManager))).planeInTriggerBox)) && planeTouched == false)
 			MovePlaneOffScreen();
 		if (((((PlaneManager) planeManager.GetComponent(typeof(PlaneManager))).planeInTriggerBox) == false))
 			MovePlaneToStartPos();

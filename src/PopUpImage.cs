@@ -61,8 +61,6 @@ public class PopUpImage : MonoBehaviour{
 	}
 	
 	public virtual void  Update (){
-		var isEnabled = true;
-		
 		// The collider is on only while the viewer is shown, so a hidden viewer never catches
 		// taps.
 		this.gameObject.GetComponent<Collider2D>().enabled = fadeActive;
@@ -73,7 +71,7 @@ public class PopUpImage : MonoBehaviour{
 		
 		scroll.GetComponent<Scroll>().enabled = !(fadeActive);
 		
-		if(fadeActive == isEnabled){
+		if(fadeActive){
 		targetAlpha = 1;
 		GameObject.Find("NextBar").SendMessage("SlideInNext");
 		}
@@ -106,10 +104,9 @@ public class PopUpImage : MonoBehaviour{
 	}
 	
 	public virtual void moveImage (){
-				var isEnabled = true;
 		if(Input.touchCount == 1)
 		{
-			if(setPos == isEnabled){
+			if(setPos){
 				// The finger-to-image offset is kept from the first touch frame so the image does
 				// not jump under the finger. setPos re-arms whenever the count is not exactly one.
 				OffsetTouchPos = CustomFunctions.GetTouchLoc();
@@ -135,7 +132,6 @@ public class PopUpImage : MonoBehaviour{
 	}
 	
 	public virtual void scaleImage (){
-		var isEnabled = true;
 		if(Input.touchCount >= 2)
 		{
 			Vector3 ScreenTouch1 = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
@@ -145,7 +141,7 @@ public class PopUpImage : MonoBehaviour{
 		
 			distance = Vector2.Distance(Touch1, Touch2);
 			
-			if(setScale == isEnabled){
+			if(setScale){
 			orgScale = this.transform.localScale.x;
 			initDistance = distance;
 			setScale = false;
@@ -181,7 +177,7 @@ public class PopUpImage : MonoBehaviour{
 			setScaleDownOffset = true;
 			}
 			else{
-				if(setScaleDownOffset == isEnabled){
+				if(setScaleDownOffset){
 					tOffset = minScale/this.transform.localScale.x;
 					setPosOffset = this.transform.position;
 					setScaleDownOffset = false;

@@ -18,10 +18,8 @@ public class PopUpInfo : MonoBehaviour {
 	
 	public virtual void Update()
 	{
-		bool b = true;
-		
 		// Releasing a tap on this object opens its first child's text.
-		if(CustomFunctions.IsPressedUp(this.gameObject) == b)
+		if(CustomFunctions.IsPressedUp(this.gameObject))
 			{
 				childText.SendMessage("ScaleUp");
 			}

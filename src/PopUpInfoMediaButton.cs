@@ -35,8 +35,6 @@ public class PopUpInfoMediaButton : MonoBehaviour {
 	
 	public virtual void Update()
 	{
-		bool b = true;
-		
 		CustomFunctions.BlueHighlight(this.gameObject);
 		
 		bool sliderIn;
@@ -52,7 +50,7 @@ public class PopUpInfoMediaButton : MonoBehaviour {
 				Destroy(this.gameObject);
 			}
 		
-		if(CustomFunctions.IsPressedUp(this.gameObject) == b)
+		if(CustomFunctions.IsPressedUp(this.gameObject))
 			{
 
 				// Closes both pop-up texts before opening this one, so at most one shows. Both
@@ -77,9 +75,7 @@ public class PopUpInfoMediaButton : MonoBehaviour {
 	/// </summary>
 	public virtual void SetHighLight (bool HighLight)
 	{
-		bool b = true;
-		
-		if(HighLight == b)
+		if(HighLight)
 			{
 				CustomFunctions.BlueHighlight(this.gameObject);
 				(GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = Resources.Load("MultiMedia/icon", typeof(Sprite)) as Sprite;

@@ -26,8 +26,7 @@ public class RandomCloud : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (start == flag)
+		if (start)
 		{
 			// Past x = 15 the cloud stops and waits randomTime seconds before respawning.
 			if (transform.position.x > goalTriggerX)

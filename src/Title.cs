@@ -14,13 +14,11 @@ public class Title : MonoBehaviour{
 		}
 	public virtual void  Update (){
 		
-		var isEnabled = true;
-		
 		// While a change is pending the title fades out, and the sprite swaps only once the
 		// InfoText slider reports sliderIsIn. Afterwards it fades back in.
-		if(change == isEnabled){
+		if(change){
 		CustomFunctions.Fade(this.gameObject, 0, 0.1f);
-			if(slider.GetComponent<Slider>().sliderIsIn == isEnabled){
+			if(slider.GetComponent<Slider>().sliderIsIn){
 				this.gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load("ClothingPara/"+language+"/itemName"+currentSelection, typeof(Sprite)) as Sprite;
 				change = false;
 			}	

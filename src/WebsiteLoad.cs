@@ -13,15 +13,13 @@ public class WebsiteLoad : MonoBehaviour{
 	}
 	
 	public virtual void  Update (){
-		var isEnabled = true;
-		
 		// Fades in slowly from the zero alpha set in Start. Nothing limits repeats, so each
 		// release opens the link again.
 		CustomFunctions.Fade(this.gameObject, 1, 0.005f);
 		
 		CustomFunctions.BlueHighlight(this.gameObject);
 		
-		if(CustomFunctions.IsPressedUp(this.gameObject) == isEnabled)
+		if(CustomFunctions.IsPressedUp(this.gameObject))
 		{
 			this.GetComponent<AudioSource>().Play();
 			Application.OpenURL(websiteToLoad);

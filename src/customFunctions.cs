@@ -123,11 +123,10 @@ public class CustomFunctions : MonoBehaviour{
 		/// Keeps the current alpha so the tint does not fight an ongoing Fade.
 		/// </summary>
 		public static void BlueHighlight(GameObject @object){
-			var isEnabled = true;
 			float alpha;
 			alpha = @object.GetComponent<Renderer>().material.color.a;
 			
-			if(CustomFunctions.IsPressed(@object) == isEnabled)
+			if(CustomFunctions.IsPressed(@object))
 			{
 				@object.GetComponent<Renderer>().material.color = new Color(0, 0.8f, 1, alpha);
 			}

@@ -22,25 +22,23 @@ public class GearAbout : MonoBehaviour{
 
 	public virtual void  Update (){
 	
-		var isEnabled = true;
-		
 		CustomFunctions.BlueHighlight(this.gameObject);
 		
 		// The showAbout guard stops a gear press from re-triggering the sound while the panel is
 		// open.
-		if(CustomFunctions.IsPressedUp(this.gameObject) == isEnabled && showAbout == false )
+		if(CustomFunctions.IsPressedUp(this.gameObject) && showAbout == false )
 		{
 			showAbout = true;
 			this.GetComponent<AudioSource>().Play();
 		}
 		
-		if(showAbout == isEnabled){
+		if(showAbout){
 			CustomFunctions.Fade(aboutScreen, 1 , 0.05f);
 			// The panel's collider is enabled only while it is shown, so tapping it closes it and
 			// a hidden panel catches no taps. Both IsPressedUp checks share AppManager.touchEnded,
 			// so one release acts on only one of them.
 			aboutScreen.GetComponent<Collider2D>().enabled = true;
-			if(CustomFunctions.IsPressedUp(aboutScreen) == isEnabled){
+			if(CustomFunctions.IsPressedUp(aboutScreen)){
 				showAbout = false;
 			}
 		}

@@ -36,11 +36,9 @@ public class imageArtifact : MonoBehaviour{
 	
 	public virtual void  isImagedTouched (){
 		
-		var onOff = true;
-		
 		// testBool skips both the swipe check and the hit test.
-		if(!scroll.GetComponent<Scroll>().swiped  || testBool == onOff)
-		if(GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos) && touchActive == onOff ||  testBool == onOff)
+		if(!scroll.GetComponent<Scroll>().swiped  || testBool)
+		if(GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos) && touchActive ||  testBool)
 		{
 			
 			popUpImage.SendMessage("FadeNewPic", this.gameObject.GetComponent<SpriteRenderer>().sprite);

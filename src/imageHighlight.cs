@@ -62,8 +62,7 @@ public class imageHighlight : MonoBehaviour
 	}
 	public virtual void isImagedTouched()
 	{
-		bool trueBool = true;
-		if(CustomFunctions.IsPressedUp(gameObject) == trueBool && planeOpen == trueBool)
+		if(CustomFunctions.IsPressedUp(gameObject) && planeOpen)
 		{
 			// Lessons 0 to 6 go through GroundSchool for their video. Lessons 7 and 8 load their
 			// own scenes directly.
