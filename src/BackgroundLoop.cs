@@ -19,12 +19,9 @@ public class BackgroundLoop : MonoBehaviour
 		// A backgroundCloud placed left of the origin starts at the left warp edge.
 		if (transform.position.x < 0 && (gameObject).name == "backgroundCloud")
 		{
-			float num = -warpPos;
 			Vector3 position = transform.position;
-			float x;
-			position.x = x = num;
-			Vector3 vector;
-			transform.position = vector = position;
+			position.x = -warpPos;
+			transform.position = position;
 		}
 	}
 
@@ -36,12 +33,9 @@ public class BackgroundLoop : MonoBehaviour
 			// Reaching x = 18.2 wraps the object to -18.2, so it scrolls endlessly.
 			if (transform.position.x >= warpPos)
 			{
-				float num = -warpPos;
 				Vector3 position = transform.position;
-				float x;
-				position.x = x = num;
-				Vector3 vector;
-				transform.position = vector = position;
+				position.x = -warpPos;
+				transform.position = position;
 			}
 		}
 	}

@@ -10,12 +10,9 @@ public class FadeIn : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		int num = 0;
 		Color color = gameObject.GetComponent<Renderer>().material.color;
-		float a;
-		color.a = a = num;
-		Color color2;
-		gameObject.GetComponent<Renderer>().material.color = color2 = color;
+		color.a = 0;
+		gameObject.GetComponent<Renderer>().material.color = color;
 	}
 
 	public virtual void Update()

@@ -13,12 +13,9 @@ public class GroundButton : MonoBehaviour
 
 	public virtual void Start()
 	{
-		int num = 0;
 		Color color = GetComponent<Renderer>().material.color;
-		float a;
-		color.a = a = num;
-		Color color2;
-		GetComponent<Renderer>().material.color = color2 = color;
+		color.a = 0;
+		GetComponent<Renderer>().material.color = color;
 		popUp = GameObject.Find("InfoPopUp");
 		// The seventh character of the name must be a digit; "Button1" gives 1. It selects the
 		// pop-up text and is used as an index 0-2 in InfoPopUp.

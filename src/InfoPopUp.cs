@@ -26,12 +26,9 @@ public class InfoPopUp : MonoBehaviour
 	public virtual void Start()
 	{
 		arr.length = 3;
-		int num = 0;
 		Color color = GetComponent<Renderer>().material.color;
-		float a;
-		color.a = a = num;
-		Color color2;
-		GetComponent<Renderer>().material.color = color2 = color;
+		color.a = 0;
+		GetComponent<Renderer>().material.color = color;
 		language = ((AppManager)GameObject.Find("AppManager").GetComponent(typeof(AppManager))).language;
 		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Resources.Load("Ground/" + language + "/TextStart" + TextStartNum, typeof(Sprite)) as Sprite;
 		audioVoice.clip = Resources.Load("Ground/" + language + "/Audio/voiceStart" + TextStartNum) as AudioClip;

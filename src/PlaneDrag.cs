@@ -96,15 +96,13 @@ public class PlaneDrag:MonoBehaviour
 					// -0.5, then clamped to -2.5..7.
 					var yAxis=touchPos.y-OffsetTouchPos.y+locationFirstTouch.y;
 					Vector3 t1;
-					float funcReturn1;
 					t1=transform.position;
-					t1.y=funcReturn1=yAxis;
+					t1.y=yAxis;
 					transform.position=t1;
 					yAxis=Mathf.Clamp(transform.position.y,planeYOffset,7);
 					Vector3 t2;
-					float funcReturn2;
 					t2=transform.position;
-					t2.y=funcReturn2=yAxis;
+					t2.y=yAxis;
 					transform.position=t2;
 				}
 				if(mode=="gravity")
@@ -112,15 +110,13 @@ public class PlaneDrag:MonoBehaviour
 					audioVoice.clip=dragVoice;
 					var yAxis=touchPos.y-OffsetTouchPos.y+locationFirstTouch.y;
 					Vector3 t1;
-					float funcReturn1;
 					t1=transform.position;
-					t1.y=funcReturn1=yAxis;
+					t1.y=yAxis;
 					transform.position=t1;
 					yAxis=Mathf.Clamp(transform.position.y,-7,planeYOffset);
 					Vector3 t2;
-					float funcReturn2;
 					t2=transform.position;
-					t2.y=funcReturn2=yAxis;
+					t2.y=yAxis;
 					transform.position=t2;
 				}
 				if(mode=="drag")
@@ -128,30 +124,26 @@ public class PlaneDrag:MonoBehaviour
 					audioVoice.clip=thrustVoice;
 					var xAxis=touchPos.x-OffsetTouchPos.x+locationFirstTouch.x;
 					Vector3 t1;
-					float funcReturn1;
 					t1=transform.position;
-					t1.x=funcReturn1=xAxis;
+					t1.x=xAxis;
 					transform.position=t1;
 			        xAxis=Mathf.Clamp(transform.position.x,0,12);
 					Vector3 t2;
-					float funcReturn2;
 					t2=transform.position;
-					t2.x=funcReturn2=xAxis;
+					t2.x=xAxis;
 					transform.position=t2;
 				}
 				if(mode=="thrust")
 				{
 					var xAxis=touchPos.x-OffsetTouchPos.x+locationFirstTouch.x;
 					Vector3 t1;
-					float funcReturn1;
 					t1=transform.position;
-					t1.x=funcReturn1=xAxis;
+					t1.x=xAxis;
 					transform.position=t1;
 					xAxis=Mathf.Clamp(transform.position.x,-12,0);
 					Vector3 t2;
-					float funcReturn2;
 					t2=transform.position;
-					t2.x=funcReturn2=xAxis;
+					t2.x=xAxis;
 					transform.position=t2;
 				}
 			}else if((!(transform.position.y<=triggleLocationLift)&&mode=="lift")||(!(transform.position.x>=triggleLocationThrust)&&mode=="thrust")||(!(transform.position.x<=triggleLocationDrag)&&mode=="drag")||(!(transform.position.y>=triggleLocationGravity)&&mode=="gravity")){
@@ -167,7 +159,7 @@ public class PlaneDrag:MonoBehaviour
 			    experenceOver=true;
 				// Mode order is lift, gravity, drag, thrust; thrust has no successor, so no
 				// setMode is sent after it.
-				var Mode=null as string;
+				string Mode=null;
 				if(mode=="lift")
 				{
 					Mode="gravity";

@@ -50,12 +50,9 @@ public class RandomCloud : MonoBehaviour
 	public virtual void SetCloudRandom()
 	{
 		randomTime = UnityEngine.Random.Range(ramdomRange.x, ramdomRange.y);
-		float num = -goalTriggerX;
 		Vector3 position = transform.position;
-		float x;
-		position.x = x = num;
-		Vector3 vector;
-		transform.position = vector = position;
+		position.x = -goalTriggerX;
+		transform.position = position;
 		speed = UnityEngine.Random.Range(0.6f, 1f);
 		timer = 0;
 	}

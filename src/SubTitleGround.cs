@@ -19,27 +19,20 @@ public class SubTitleGround : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float x;
 		Vector3 position;
 		// The matching subtitle eases to x = 0 and all others ease back to x = -11, with factor
 		// 0.05 each frame.
 		if (popUpNum == titleNum)
 		{
-			float num = CustomFunctions.LerpEase(transform.position.x, 0, 0.05f);
 			position = transform.position;
-			float x2;
-			position.x = x2 = num;
-			Vector3 vector;
-			transform.position = vector = position;
+			position.x = CustomFunctions.LerpEase(transform.position.x, 0, 0.05f);
+			transform.position = position;
 		}
 		else
 		{
-			float num2 = CustomFunctions.LerpEase(transform.position.x, -11, 0.05f);
 			position = transform.position;
-			float x3;
-			position.x = x3 = num2;
-			Vector3 vector2;
-			transform.position = vector2 = position;
+			position.x = CustomFunctions.LerpEase(transform.position.x, -11, 0.05f);
+			transform.position = position;
 		}
 	}
 

@@ -24,9 +24,8 @@ public class TextStart:MonoBehaviour
 				{
 					var yAxis=CustomFunctions.LerpEase(transform.position.y,0,0.05f);
 					Vector3 t1;
-					float funcReturn1;
 					t1=transform.position;
-					t1.y=funcReturn1=yAxis;
+					t1.y=yAxis;
 					transform.position=t1;
 				}else{
 	            	transform.position=CustomFunctions.LerpEaseVector(transform.position,plane.transform.position+offSetFromPlane,0.2f);	

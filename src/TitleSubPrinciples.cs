@@ -12,16 +12,14 @@ public class TitleSubPrinciples:MonoBehaviour
 		{
 			var xAxis=CustomFunctions.LerpEase(transform.position.x,0,0.05f);
 			Vector3 t1;
-			float funcReturn1;
 			t1=transform.position;
-			t1.x=funcReturn1=xAxis;
+			t1.x=xAxis;
 			transform.position=t1;
 		}else{
 			var xAxis=CustomFunctions.LerpEase(transform.position.x,-9,0.05f);
 			Vector3 t2;
-			float funcReturn2;
 			t2=transform.position;
-			t2.x=funcReturn2=xAxis;
+			t2.x=xAxis;
 			transform.position=t2;
 		}
 	}

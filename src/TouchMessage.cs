@@ -10,12 +10,9 @@ public class TouchMessage : MonoBehaviour
 	public virtual void Start()
 	{
 		// Starts transparent. SetFade sets the alpha that Update fades toward.
-		int num = 0;
 		Color color = GetComponent<Renderer>().material.color;
-		float a;
-		color.a = a = num;
-		Color color2;
-		GetComponent<Renderer>().material.color = color2 = color;
+		color.a = 0;
+		GetComponent<Renderer>().material.color = color;
 	}
 
 	public virtual void Update()
