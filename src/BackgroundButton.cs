@@ -19,7 +19,7 @@ public class BackgroundButton : MonoBehaviour
 		infoText = GameObject.Find("InfoText");
 		scroll = GameObject.Find("Scroll");
 		PopUpImageObj = GameObject.Find("PopUpImage");
-		language = (( AppManager) (GameObject.Find("AppManager").GetComponent(typeof(AppManager)) as AppManager)).language;
+		language = (GameObject.Find("AppManager").GetComponent(typeof(AppManager)) as AppManager).language;
 		// The character at index 16 of the object name must be a digit. A shorter name or a
 		// non-digit makes this throw. The switch below handles 0 to 4.
 		currentSelection = int.Parse(gameObject.name.Substring(16, 1));

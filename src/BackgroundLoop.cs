@@ -17,7 +17,7 @@ public class BackgroundLoop : MonoBehaviour
 		warpPos = 18.2f;
 		float aspect = GameObject.Find("Main Camera").GetComponent<Camera>().aspect;
 		// A backgroundCloud placed left of the origin starts at the left warp edge.
-		if (transform.position.x < 0 && (gameObject).name == "backgroundCloud")
+		if (transform.position.x < 0 && gameObject.name == "backgroundCloud")
 		{
 			Vector3 position = transform.position;
 			position.x = -warpPos;

@@ -8,7 +8,7 @@ public class CanadianHistorical : MonoBehaviour
 	private Vector3 scale;
 	public virtual void  Start()
 	{
-		string theme = (( AppManager) (GameObject.Find("AppManager").GetComponent(typeof(AppManager)) as AppManager)).language;
+		string theme = (GameObject.Find("AppManager").GetComponent(typeof(AppManager)) as AppManager).language;
 		// Playback pauses the game until the movie ends or a touch cancels it. Only then does the
 		// next scene load.
 		Handheld.PlayFullScreenMovie(theme + "/CaptainTalking.mp4", Color.black, FullScreenMovieControlMode.CancelOnInput);

@@ -19,7 +19,7 @@ public class GUILocatePlane : MonoBehaviour {
 	{
 		// planeIndex picks the plane name from planeList. The name also selects the background
 		// sprite.
-		currentPlane = (string)((GameObject.Find("AppManager") as GameObject).GetComponent(typeof(AppManager)) as AppManager).planeList[((GameObject.Find("AppManager") as GameObject).GetComponent(typeof(AppManager)) as AppManager).planeIndex];
+		currentPlane = (string)(GameObject.Find("AppManager").GetComponent(typeof(AppManager)) as AppManager).planeList[(GameObject.Find("AppManager").GetComponent(typeof(AppManager)) as AppManager).planeIndex];
 		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = Resources.Load("LocatePlane/background"+currentPlane,typeof(Sprite)) as Sprite;
 	}
 	
@@ -53,7 +53,7 @@ public class GUILocatePlane : MonoBehaviour {
 			{
 				int tempP;
 				
-				tempP = ((GameObject.Find("AppManager") as GameObject).GetComponent(typeof(AppManager)) as AppManager).planeIndex;
+				tempP = (GameObject.Find("AppManager").GetComponent(typeof(AppManager)) as AppManager).planeIndex;
 			
 				// planeIndex decides which scene Escape returns to. Indexes above 5 do nothing.
 				if(tempP == 0) Application.LoadLevel("Manuel");

@@ -11,7 +11,7 @@ public class GUIManual : MonoBehaviour {
 	
 	public virtual void Start()
 	{
-		string language = ((GameObject.Find("AppManager") as GameObject).GetComponent(typeof(AppManager)) as AppManager).language;
+		string language = (GameObject.Find("AppManager").GetComponent(typeof(AppManager)) as AppManager).language;
 		// Unity pauses while the movie plays, so HUB loads only after it ends or a touch cancels
 		// it.
 		Handheld.PlayFullScreenMovie(language+"/CaptainTalking.m4v",Color.black,FullScreenMovieControlMode.CancelOnInput);

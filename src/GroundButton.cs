@@ -19,7 +19,7 @@ public class GroundButton : MonoBehaviour
 		popUp = GameObject.Find("InfoPopUp");
 		// The seventh character of the name must be a digit; "Button1" gives 1. It selects the
 		// pop-up text and is used as an index 0-2 in InfoPopUp.
-		nameNum = int.Parse((gameObject).name.Substring(6, 1));
+		nameNum = int.Parse(gameObject.name.Substring(6, 1));
 	}
 
 	public virtual void Update()

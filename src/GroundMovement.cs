@@ -78,7 +78,7 @@ public class GroundMovement : MonoBehaviour
 			distanceToWayPointLimit = 5;
 			// The tag selects German or Allied assets. An example path is
 			// "3DGame/Models/GroundEnemies/TruckGerman_LOD0".
-			if ((gameObject).tag == "planeBuildingEnemy")
+			if (gameObject.tag == "planeBuildingEnemy")
 			{
 				typeOfGroundEnemy = "German";
 			}
@@ -131,7 +131,7 @@ public class GroundMovement : MonoBehaviour
 	/// </summary>
 	public virtual void HideAI(bool shouldShowAI)
 	{
-		if ((PlaneLOD0 != null))
+		if (PlaneLOD0 != null)
 		{
 			((Renderer)PlaneLOD0.GetComponent(typeof(Renderer))).enabled = shouldShowAI;
 			((Renderer)PlaneLOD1.GetComponent(typeof(Renderer))).enabled = shouldShowAI;
@@ -213,7 +213,7 @@ public class GroundMovement : MonoBehaviour
 		// Removing the icon and tag keeps the vehicle out of tag searches. Rail carts and trail
 		// leaders stay on their path.
 		Destroy(Icon);
-		(gameObject).tag = "Untagged";
+		gameObject.tag = "Untagged";
 		if (!isRailCart && !isTrailLeader)
 		{
 			// The swerve goes left or right with equal chance.

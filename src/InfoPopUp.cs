@@ -55,12 +55,10 @@ public class InfoPopUp : MonoBehaviour
 					audioVoice.clip = Resources.Load("Ground/" + language + "/Audio/voiceStart" + TextStartNum) as AudioClip;
 					audioVoice.Play();
 					TextStartNum++;
-					GameObject[] array = GameObject.FindGameObjectsWithTag("special");
-					int i = 0;
-					GameObject[] array2 = array;
-					for (int length = array2.Length; i < length; i++)
+					GameObject[] subtitles = GameObject.FindGameObjectsWithTag("special");
+					for (int i = 0; i < subtitles.Length; i++)
 					{
-						((array2[i])).SendMessage("SetPopUp", TextStartNum - 1);
+						subtitles[i].SendMessage("SetPopUp", TextStartNum - 1);
 					}
 				}
 				else
@@ -70,23 +68,18 @@ public class InfoPopUp : MonoBehaviour
 					audioVoice.Stop();
 					startExperence = true;
 					targetAlpha = 0;
-					((Behaviour)GetComponent<Collider2D>()).enabled = false;
-					GameObject[] array3 = GameObject.FindGameObjectsWithTag("moving");
+					GetComponent<Collider2D>().enabled = false;
+					GameObject[] movers = GameObject.FindGameObjectsWithTag("moving");
 					GameObject.Find("TouchATarget").SendMessage("SetFade", 1);
 					GameObject.Find("GroundPlate").SendMessage("SetFade", 0);
-					int j = 0;
-					GameObject[] array4 = array3;
-					int length;
-					for (length = array4.Length; j < length; j++)
+					for (int j = 0; j < movers.Length; j++)
 					{
-						((array4[j])).SendMessage("setStart");
+						movers[j].SendMessage("setStart");
 					}
-					GameObject[] array5 = GameObject.FindGameObjectsWithTag("special");
-					int k = 0;
-					GameObject[] array6 = array5;
-					for (int length2 = array6.Length; k < length2; k++)
+					GameObject[] subtitles = GameObject.FindGameObjectsWithTag("special");
+					for (int k = 0; k < subtitles.Length; k++)
 					{
-						((array6[k])).SendMessage("SetPopUp", 0);
+						subtitles[k].SendMessage("SetPopUp", 0);
 					}
 				}
 			}
@@ -95,7 +88,7 @@ public class InfoPopUp : MonoBehaviour
 				// After the intro, a tap closes a target text. The touch prompt returns only while
 				// some target is unread.
 				targetAlpha = 0;
-				((Behaviour)GetComponent<Collider2D>()).enabled = false;
+				GetComponent<Collider2D>().enabled = false;
 				audioVoice.Stop();
 				if (arr[0] is true && arr[1] is true && arr[2] is true)
 				{
@@ -116,7 +109,7 @@ public class InfoPopUp : MonoBehaviour
 	public virtual void PopUp(int TextNum)
 	{
 		targetAlpha = 1;
-		((Behaviour)GetComponent<Collider2D>()).enabled = true;
+		GetComponent<Collider2D>().enabled = true;
 		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Resources.Load("Ground/" + language + "/Text" + TextNum, typeof(Sprite)) as Sprite;
 		audioVoice.clip = Resources.Load("Ground/" + language + "/Audio/voice" + TextNum) as AudioClip;
 		audioVoice.Play();

@@ -15,7 +15,7 @@ public class LanguageChanger : MonoBehaviour {
 	/// </summary>
 	public virtual void Awake()
 	{
-		string language = ((GameObject.Find("AppManager") as GameObject).GetComponent(typeof(AppManager)) as AppManager).language;
+		string language = (GameObject.Find("AppManager").GetComponent(typeof(AppManager)) as AppManager).language;
 		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = Resources.Load(Application.loadedLevelName+"/"+language+"/"+this.gameObject.name,typeof(Sprite)) as Sprite;
 	}
 }

@@ -15,7 +15,7 @@ public class OpenCloseMessage : MonoBehaviour {
 	public virtual void Start()
 	{
 		slider = GameObject.Find("InfoText");
-		language = ((GameObject.Find("AppManager") as GameObject).GetComponent(typeof(AppManager)) as AppManager).language;
+		language = (GameObject.Find("AppManager").GetComponent(typeof(AppManager)) as AppManager).language;
 	}
 	
 	/// <summary>

@@ -49,7 +49,7 @@ public class PictureEnlarge : MonoBehaviour {
 	
 	public virtual void Start()
 	{
-		language = ((GameObject.Find("AppManager") as GameObject).GetComponent(typeof(AppManager)) as AppManager).language;
+		language = (GameObject.Find("AppManager").GetComponent(typeof(AppManager)) as AppManager).language;
 		orginalXPosition = transform.position.x;
 		orginalYOffset = -0.4f;
 		orgRot = transform.localEulerAngles.z;
@@ -87,7 +87,7 @@ public class PictureEnlarge : MonoBehaviour {
 		// keeps the Euler easing from sweeping the long way round.
 		if(orgRot > 180) largeRot = 359.99f;
 		
-		currentPlane = (string)((GameObject.Find("AppManager") as GameObject).GetComponent(typeof(AppManager)) as AppManager).planeList[((GameObject.Find("AppManager") as GameObject).GetComponent(typeof(AppManager)) as AppManager).planeIndex];
+		currentPlane = (string)(GameObject.Find("AppManager").GetComponent(typeof(AppManager)) as AppManager).planeList[(GameObject.Find("AppManager").GetComponent(typeof(AppManager)) as AppManager).planeIndex];
 		
 		// The name's eighth character picks ImageN, so names need at least eight characters.
 		picNumber = this.gameObject.name.Substring(7,1);

@@ -36,16 +36,16 @@ public class PlaneOld : MonoBehaviour
 	public virtual void  Update()
 	{
 		//no other plane can be pulled as long as this one is being pulled.
-		if (Input.touchCount == 1 && !inTriggerBox && ((((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeTouchedName == gameObject.name || (((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeTouchedName == "none"))
+		if (Input.touchCount == 1 && !inTriggerBox && ((GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager).planeTouchedName == gameObject.name || (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager).planeTouchedName == "none"))
 		{
 			// Only x and y of the world point are used; z is dropped when building touchPos.
 			wp = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
 			touchPos = new Vector2(wp.x, wp.y);
 			// OverlapPoint returns a single collider, so where colliders overlap only the one it
 			// returns can be dragged.
-			if ((GetComponent<Collider2D>()) == Physics2D.OverlapPoint(touchPos))
+			if (GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos))
 			{
-				(((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeTouchedName = gameObject.name;
+				(GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager).planeTouchedName = gameObject.name;
 				//set the original position
 				if (setOriginalPos)
 				{
@@ -69,29 +69,29 @@ public class PlaneOld : MonoBehaviour
 		else
 		{
 			//release the plane, and return it to the set original position (in the middle of the screen).
-			if ((((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).reset)
+			if ((GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager).reset)
 			{
 				// Each frame covers 3% of the remaining distance, so the plane slows as it nears
 				// startPos and never lands exactly on it. The speed depends on the frame rate.
 				transform.parent.gameObject.transform.position = transform.parent.gameObject.transform.position + (Vector3) ((startPos - (Vector2) transform.parent.gameObject.transform.position) * planeResetSpeed);
 				inTriggerBox = false;
-				if ((((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeNameInBox == gameObject.name)
+				if ((GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager).planeNameInBox == gameObject.name)
 				{
 					// reset stays set until the plane in the box is back within 0.5 units left of
 					// its start x.
 					if (!((transform.parent.gameObject.transform.position.x - startPos.x) <= -0.5f))
 					{
-						(((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).reset = false;
+						(GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager).reset = false;
 						//no plane is in the trigger box any more.
-						(((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeNameInBox = "none";
+						(GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager).planeNameInBox = "none";
 					}
 				}
 			}
 
 			if (!inTriggerBox)
 			{
-				if ((((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeTouchedName == gameObject.name)
-					(((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeTouchedName = "none";
+				if ((GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager).planeTouchedName == gameObject.name)
+					(GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager).planeTouchedName = "none";
 				// Set so that the next grab records a fresh offset and origin.
 				setOriginalPos = true;
 				//restart the animation whilst it's no longer being pulled away.
@@ -101,7 +101,7 @@ public class PlaneOld : MonoBehaviour
 				}
 
 				//while a plane is in the trigger box, every other plane is cleared off the screen.
-				if ((((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeInTriggerBox)
+				if ((GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager).planeInTriggerBox)
 					//move the plane to the nearer edge of the screen (top or bottom).
 					if (!(transform.parent.gameObject.transform.position.y <= 0))
 					{
@@ -125,19 +125,19 @@ public class PlaneOld : MonoBehaviour
 			else
 			{
 				//When a plane is let go in the trigger box, this code centers the plane in the trigger box.
-				if (!(((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).reset)
+				if (!(GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager).reset)
 				{
 					// Eases toward the box on all three axes, including z.
 					transform.parent.gameObject.transform.position = transform.parent.gameObject.transform.position + (placementBoxPos - transform.parent.gameObject.transform.position) * planeResetSpeed;
-					(((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeInTriggerBox = true;
-					(((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeNameInBox = gameObject.name;
+					(GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager).planeInTriggerBox = true;
+					(GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager).planeNameInBox = gameObject.name;
 				}
 			}
 		}
 
 		// While a single finger drags another plane, this collider is off. It comes back only when
 		// no finger touches the screen.
-		if (((((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).planeTouchedName != gameObject.name) && Input.touchCount == 1)
+		if ((GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager).planeTouchedName != gameObject.name && Input.touchCount == 1)
 			gameObject.GetComponent<Collider2D>().enabled = false;
 		if (Input.touchCount == 0)
 			gameObject.GetComponent<Collider2D>().enabled = true;
@@ -148,7 +148,7 @@ public class PlaneOld : MonoBehaviour
 	/// </summary>
 	public virtual void  OnTriggerEnter2D( Collider2D other)
 	{
-		if (!(((PlaneManager) (GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager))).reset)
+		if (!(GameObject.Find("PlaneManager").GetComponent(typeof(PlaneManager)) as PlaneManager).reset)
 			inTriggerBox = true;
 	}
 }

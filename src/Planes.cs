@@ -23,7 +23,7 @@ public class Planes : MonoBehaviour
 
 	public virtual void  Start()
 	{
-		string language = (( AppManager) (GameObject.Find("AppManager").GetComponent(typeof(AppManager)) as AppManager)).language;
+		string language = (GameObject.Find("AppManager").GetComponent(typeof(AppManager)) as AppManager).language;
 		startPos = transform.parent.gameObject.transform.position;
 		planeClearScreenSpeed = 0.02f;
 		placementBoxPos = GameObject.Find("placementBox").transform.position;
@@ -78,7 +78,7 @@ public class Planes : MonoBehaviour
 		}
 
 		//prevents more than one plane from being clicked.
-		if (CustomFunctions.IsPressedUp(gameObject) && ((((PlaneManager) planeManager.GetComponent(typeof(PlaneManager))).planeInTriggerBox) == false))
+		if (CustomFunctions.IsPressedUp(gameObject) && ((PlaneManager) planeManager.GetComponent(typeof(PlaneManager))).planeInTriggerBox == false)
 		{
 			// Once one plane sets planeInTriggerBox, any plane whose Update runs later sees it set
 			// and ignores taps, even in the same frame.
@@ -102,9 +102,9 @@ public class Planes : MonoBehaviour
 			}
 
 		}
-		if (((((PlaneManager) planeManager.GetComponent(typeof(PlaneManager))).planeInTriggerBox)) && planeTouched == false)
+		if (((PlaneManager) planeManager.GetComponent(typeof(PlaneManager))).planeInTriggerBox && planeTouched == false)
 			MovePlaneOffScreen();
-		if (((((PlaneManager) planeManager.GetComponent(typeof(PlaneManager))).planeInTriggerBox) == false))
+		if (((PlaneManager) planeManager.GetComponent(typeof(PlaneManager))).planeInTriggerBox == false)
 			MovePlaneToStartPos();
 	}
 

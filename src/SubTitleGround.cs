@@ -14,7 +14,7 @@ public class SubTitleGround : MonoBehaviour
 	{
 		// The ninth character of the name must be a digit and is matched against the number sent
 		// by SetPopUp.
-		titleNum = int.Parse((gameObject).name.Substring(8, 1));
+		titleNum = int.Parse(gameObject.name.Substring(8, 1));
 	}
 
 	public virtual void Update()

@@ -20,7 +20,7 @@ public class TextExplan:MonoBehaviour
 		CustomFunctions.Fade(gameObject,alpha,0.05f);
 		// Only the object named ExplanText plus the current mode fades in and follows the plane;
 		// the others fade to zero.
-		if((gameObject).name=="ExplanText"+mode)
+		if(gameObject.name=="ExplanText"+mode)
 		{
 			alpha=1;
 			transform.position=plane.transform.position+offsetFromPlane;

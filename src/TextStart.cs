@@ -14,13 +14,13 @@ public class TextStart:MonoBehaviour
 	 public void Update ()
 	{
 	    // Only the object named StartText plus the current mode moves.
-	    if((gameObject).name=="StartText"+mode)
+	    if(gameObject.name=="StartText"+mode)
 		{
 			// During the fly-in the text eases to y 0 until slide-over; after that, or once the
 			// fly-in ends, it eases to 2.5 units above the plane.
 			if(((PlaneDrag)plane.GetComponent(typeof(PlaneDrag))).introAnimationindex<((PlaneDrag)plane.GetComponent(typeof(PlaneDrag))).introAnimationMax)
 			{
-				if(!(((PlaneDrag)(plane).GetComponent(typeof(PlaneDrag))).slideOver))
+				if(!(((PlaneDrag)plane.GetComponent(typeof(PlaneDrag))).slideOver))
 				{
 					var yAxis=CustomFunctions.LerpEase(transform.position.y,0,0.05f);
 					Vector3 t1;

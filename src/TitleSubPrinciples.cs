@@ -8,7 +8,7 @@ public class TitleSubPrinciples:MonoBehaviour
 	{
 	    // The title that matches the current mode slides to x 0, and every other title slides off
 	    // to x -9.
-	    if((gameObject).name=="Title"+mode)
+	    if(gameObject.name=="Title"+mode)
 		{
 			var xAxis=CustomFunctions.LerpEase(transform.position.x,0,0.05f);
 			Vector3 t1;
