@@ -29,15 +29,15 @@ public class ClickThrough : MonoBehaviour{
 	}
 	
 	public virtual void LoadFrame (){
-			int num2 = GameObject.Find("AppManager").GetComponent<AppManager>().planeIndex;
+			int planeIndex = GameObject.Find("AppManager").GetComponent<AppManager>().planeIndex;
 			string lang = GameObject.Find("AppManager").GetComponent<AppManager>().language;
 			
-			this.GetComponent<SpriteRenderer>().sprite = Resources.Load("EnemyPlaneClickThrough/"+lang+"/plane"+num2+"/info"+num, typeof(Sprite)) as Sprite;
+			this.GetComponent<SpriteRenderer>().sprite = Resources.Load("EnemyPlaneClickThrough/"+lang+"/plane"+planeIndex+"/info"+num, typeof(Sprite)) as Sprite;
 			
 			// The playing clip is stopped before swapping, so the previous narration does not
 			// continue over the new frame. Sprite and voice share the index num.
 			this.GetComponent<AudioSource>().Stop();
-			this.GetComponent<AudioSource>().clip = Resources.Load("EnemyPlaneClickThrough/"+lang+"/plane"+num2+"/Audio/voice"+num) as AudioClip;	
+			this.GetComponent<AudioSource>().clip = Resources.Load("EnemyPlaneClickThrough/"+lang+"/plane"+planeIndex+"/Audio/voice"+num) as AudioClip;	
 			this.GetComponent<AudioSource>().Play();
 	}
 	

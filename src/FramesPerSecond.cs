@@ -87,11 +87,11 @@ public class FramesPerSecond : MonoBehaviour
 		scale.x = Screen.width / originalWidth;
 		scale.y = Screen.height / originalHeight;
 		scale.z = 1;
-		Matrix4x4 gUIMatrix = GUI.matrix;
+		Matrix4x4 svMat = GUI.matrix;
 		// Layout is written for 1920x1080 and scaled to the current screen. The previous matrix is
 		// restored afterwards.
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		GUI.Label(new Rect(0, 50, originalWidth, originalHeight), (accum / frames).ToString(), style);
-		GUI.matrix = gUIMatrix;
+		GUI.matrix = svMat;
 	}
 }

@@ -93,13 +93,9 @@ public class HomeSlider : MonoBehaviour
 					tempPos.x = valSlide;
 					transform.position = tempPos;
 					
-					int valScale;
-					valScale = 180;
-					
-					Vector3 tempColor;
-					tempColor = child3.transform.eulerAngles;
-					tempColor.y = valScale;
-					child3.transform.eulerAngles = tempColor;
+					Vector3 angles = child3.transform.eulerAngles;
+					angles.y = 180;
+					child3.transform.eulerAngles = angles;
 					
 				}
 			else
@@ -113,13 +109,9 @@ public class HomeSlider : MonoBehaviour
 					temPos.x = valSlide;
 					transform.position = temPos;
 					
-					int valScale;
-					valScale = 0;
-					
-					Vector3 tempColor;
-					tempColor = child3.transform.eulerAngles;
-					tempColor.y = valScale;
-					child3.transform.eulerAngles = tempColor;
+					Vector3 angles = child3.transform.eulerAngles;
+					angles.y = 0;
+					child3.transform.eulerAngles = angles;
 				}
 			}
 	}

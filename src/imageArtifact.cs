@@ -19,7 +19,7 @@ public class imageArtifact : MonoBehaviour{
 	public virtual void Start ()
 	{
 		scroll = GameObject.Find("Scroll");
-		int num = GameObject.Find("AppManager").GetComponent<AppManager>().planeIndex;
+		int currentPlane = GameObject.Find("AppManager").GetComponent<AppManager>().planeIndex;
 
 		// The object name must have a digit at index 7. A shorter name or a non-digit throws here.
 		planeNum = int.Parse(this.gameObject.name.Substring(7, 1)); 

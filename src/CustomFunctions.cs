@@ -87,14 +87,14 @@ public class CustomFunctions : MonoBehaviour{
 			}
 			else
 			{
-				GameObject tempGame = GameObject.Find("AppManager");
-				if(Input.touchCount == 0 && tempGame.GetComponent<AppManager>().touchEnded == false)
+				GameObject appManager = GameObject.Find("AppManager");
+				if(Input.touchCount == 0 && appManager.GetComponent<AppManager>().touchEnded == false)
 				{
-				Vector3 ScreenTouch = Camera.main.ScreenToWorldPoint(tempGame.GetComponent<AppManager>().tempPos);
+				Vector3 ScreenTouch = Camera.main.ScreenToWorldPoint(appManager.GetComponent<AppManager>().tempPos);
 				Vector2 Touch = new Vector2(ScreenTouch.x, ScreenTouch.y);
 					if(@object.GetComponent<Collider2D>() == Physics2D.OverlapPoint(Touch))
 					{
-						tempGame.GetComponent<AppManager>().touchEnded = true;
+						appManager.GetComponent<AppManager>().touchEnded = true;
 						pressed = true;
 					}
 					else {
