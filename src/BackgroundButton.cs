@@ -81,8 +81,7 @@ public class BackgroundButton : MonoBehaviour
 	}
 	public virtual void  loadNewImages(){
 		//propagate changes to clothing images
-		GameObject[] pictureButtons = null;
-		pictureButtons = GameObject.FindGameObjectsWithTag("picButton");
+		GameObject[] pictureButtons = GameObject.FindGameObjectsWithTag("picButton");
 		for (int i = 0; i < pictureButtons.Length; i++)
 		{
 			pictureButtons[i].SendMessage("LoadCorrectImage", currentSelection);

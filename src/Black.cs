@@ -6,9 +6,8 @@ public class Black : MonoBehaviour {
   public void Start() 
   {
     // Starts fully transparent. FadeToggle switches the target between half-opaque and clear.
-    int c = 0;
     Color color = GetComponent<Renderer>().material.color;
-    color.a = c;
+    color.a = 0;
     GetComponent<Renderer>().material.color = color;
   }
 

@@ -14,12 +14,9 @@ public class ClosePictureButton : MonoBehaviour
 	/// </summary>
 	public virtual void Start ()
 	{
-		int valAlpha;
-		valAlpha = 0;
-		
 		Color tempColor;
 		tempColor = GetComponent<Renderer>().material.color;	
-		tempColor.a = valAlpha;
+		tempColor.a = 0;
 		GetComponent<Renderer>().material.color = tempColor;
 	}
 	

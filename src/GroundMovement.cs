@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Drives a CharacterController through waypoints named
@@ -107,7 +106,6 @@ public class GroundMovement : MonoBehaviour
 		}
 		else if (isTrailLeader || isRailCart)
 		{
-			GameObject.Find("AppManager");
 			while (GameObject.Find("Mission" + missionNum + "GroundWaypoint" + (i + 1)) != null)
 			{
 				i++;

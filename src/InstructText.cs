@@ -13,9 +13,8 @@ public class InstructText:MonoBehaviour
 	public void Start ()
 	{
 	    language=((AppManager)GameObject.Find("AppManager").GetComponent(typeof(AppManager))).language;
-		var a=0;
 		var t1=GetComponent<Renderer>().material.color;
-		t1.a=a;
+		t1.a=0;
 		GetComponent<Renderer>().material.color=t1;
 		planeMode=GameObject.Find("Plane");
 		targetAlpha=0;

@@ -56,9 +56,7 @@ public class PictureEnlarge : MonoBehaviour {
 		orgScale = transform.localScale.x;
 		orgSortingOrder =  this.gameObject.GetComponent<Renderer>().sortingOrder;
 		
-		float valY;
-		
-		valY = new float();
+		float valY = 0;
 		
 		float aspect;
 		

@@ -172,8 +172,7 @@ public class PlaneDrag:MonoBehaviour
 				}
 				if(Mode!=null)
 				{
-					GameObject[] messages=null;
-					messages=GameObject.FindGameObjectsWithTag("message");
+					GameObject[] messages=GameObject.FindGameObjectsWithTag("message");
 					var i=0;
 					while(i<messages.Length)
 					{

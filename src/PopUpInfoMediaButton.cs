@@ -21,13 +21,10 @@ public class PopUpInfoMediaButton : MonoBehaviour {
 		slider = GameObject.Find("InfoText");
 		childText = (gameObject.transform.GetChild(0)).gameObject;
 		
-		int valAlpha;
-		valAlpha = 0;
-		
 		// Starts transparent with a target alpha of 1, so the button fades in.
 		Color tempColor;
 		tempColor = GetComponent<Renderer>().material.color;	
-		tempColor.a = valAlpha;
+		tempColor.a = 0;
 		GetComponent<Renderer>().material.color = tempColor;
 		
 		alpha = 1;

@@ -15,12 +15,9 @@ public class PopUpInfoMediaText : MonoBehaviour {
 	
 	public virtual void Start()
 	{
-		int valAlpha;
-		valAlpha = 0;
-		
 		Color tempColor;
 		tempColor = GetComponent<Renderer>().material.color;	
-		tempColor.a = valAlpha;
+		tempColor.a = 0;
 		GetComponent<Renderer>().material.color = tempColor;
 		
 		transform.localScale = new Vector3(0,0,0);

@@ -1,7 +1,6 @@
 using System;
 
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class SubTitleGround : MonoBehaviour

@@ -10,9 +10,8 @@ public class TextExplan:MonoBehaviour
 	public void Start ()
 	{
 		plane=GameObject.Find("Plane");
- 	    var a=0;
 		var t1=GetComponent<Renderer>().material.color;
-		t1.a=a;
+		t1.a=0;
 		GetComponent<Renderer>().material.color=t1;
 	}
 	 public void Update ()

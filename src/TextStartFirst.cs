@@ -7,9 +7,8 @@ public class TextStartFirst:MonoBehaviour
 	public void Start ()
 	{
 	    // Starts fully transparent so the first fade is a fade-in.
-	    var a=0;
 		var t1=GetComponent<Renderer>().material.color;
-		t1.a=a;
+		t1.a=0;
 		GetComponent<Renderer>().material.color=t1;
 	}
 	 public void Update ()
