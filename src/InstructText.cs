@@ -13,9 +13,9 @@ public class InstructText:MonoBehaviour
 	public void Start ()
 	{
 	    language=((AppManager)GameObject.Find("AppManager").GetComponent(typeof(AppManager))).language;
-		var t1=GetComponent<Renderer>().material.color;
-		t1.a=0;
-		GetComponent<Renderer>().material.color=t1;
+		var color=GetComponent<Renderer>().material.color;
+		color.a=0;
+		GetComponent<Renderer>().material.color=color;
 		planeMode=GameObject.Find("Plane");
 		targetAlpha=0;
 	}

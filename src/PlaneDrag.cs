@@ -95,56 +95,48 @@ public class PlaneDrag:MonoBehaviour
 					// Example: touch starts at y 1 with the plane at -2.5; a finger at y 3 gives
 					// -0.5, then clamped to -2.5..7.
 					var yAxis=touchPos.y-OffsetTouchPos.y+locationFirstTouch.y;
-					Vector3 t1;
-					t1=transform.position;
-					t1.y=yAxis;
-					transform.position=t1;
+					Vector3 position=transform.position;
+					position.y=yAxis;
+					transform.position=position;
 					yAxis=Mathf.Clamp(transform.position.y,planeYOffset,7);
-					Vector3 t2;
-					t2=transform.position;
-					t2.y=yAxis;
-					transform.position=t2;
+					position=transform.position;
+					position.y=yAxis;
+					transform.position=position;
 				}
 				if(mode=="gravity")
 				{
 					audioVoice.clip=dragVoice;
 					var yAxis=touchPos.y-OffsetTouchPos.y+locationFirstTouch.y;
-					Vector3 t1;
-					t1=transform.position;
-					t1.y=yAxis;
-					transform.position=t1;
+					Vector3 position=transform.position;
+					position.y=yAxis;
+					transform.position=position;
 					yAxis=Mathf.Clamp(transform.position.y,-7,planeYOffset);
-					Vector3 t2;
-					t2=transform.position;
-					t2.y=yAxis;
-					transform.position=t2;
+					position=transform.position;
+					position.y=yAxis;
+					transform.position=position;
 				}
 				if(mode=="drag")
 				{
 					audioVoice.clip=thrustVoice;
 					var xAxis=touchPos.x-OffsetTouchPos.x+locationFirstTouch.x;
-					Vector3 t1;
-					t1=transform.position;
-					t1.x=xAxis;
-					transform.position=t1;
+					Vector3 position=transform.position;
+					position.x=xAxis;
+					transform.position=position;
 			        xAxis=Mathf.Clamp(transform.position.x,0,12);
-					Vector3 t2;
-					t2=transform.position;
-					t2.x=xAxis;
-					transform.position=t2;
+					position=transform.position;
+					position.x=xAxis;
+					transform.position=position;
 				}
 				if(mode=="thrust")
 				{
 					var xAxis=touchPos.x-OffsetTouchPos.x+locationFirstTouch.x;
-					Vector3 t1;
-					t1=transform.position;
-					t1.x=xAxis;
-					transform.position=t1;
+					Vector3 position=transform.position;
+					position.x=xAxis;
+					transform.position=position;
 					xAxis=Mathf.Clamp(transform.position.x,-12,0);
-					Vector3 t2;
-					t2=transform.position;
-					t2.x=xAxis;
-					transform.position=t2;
+					position=transform.position;
+					position.x=xAxis;
+					transform.position=position;
 				}
 			}else if((!(transform.position.y<=triggleLocationLift)&&mode=="lift")||(!(transform.position.x>=triggleLocationThrust)&&mode=="thrust")||(!(transform.position.x<=triggleLocationDrag)&&mode=="drag")||(!(transform.position.y>=triggleLocationGravity)&&mode=="gravity")){
           	     slideOver=true;

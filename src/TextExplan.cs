@@ -10,9 +10,9 @@ public class TextExplan:MonoBehaviour
 	public void Start ()
 	{
 		plane=GameObject.Find("Plane");
-		var t1=GetComponent<Renderer>().material.color;
-		t1.a=0;
-		GetComponent<Renderer>().material.color=t1;
+		var color=GetComponent<Renderer>().material.color;
+		color.a=0;
+		GetComponent<Renderer>().material.color=color;
 	}
 	 public void Update ()
 	{

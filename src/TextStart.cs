@@ -23,10 +23,9 @@ public class TextStart:MonoBehaviour
 				if(!(((PlaneDrag)plane.GetComponent(typeof(PlaneDrag))).slideOver))
 				{
 					var yAxis=CustomFunctions.LerpEase(transform.position.y,0,0.05f);
-					Vector3 t1;
-					t1=transform.position;
-					t1.y=yAxis;
-					transform.position=t1;
+					Vector3 position=transform.position;
+					position.y=yAxis;
+					transform.position=position;
 				}else{
 	            	transform.position=CustomFunctions.LerpEaseVector(transform.position,plane.transform.position+offSetFromPlane,0.2f);	
 				}

@@ -7,9 +7,9 @@ public class TextStartFirst:MonoBehaviour
 	public void Start ()
 	{
 	    // Starts fully transparent so the first fade is a fade-in.
-		var t1=GetComponent<Renderer>().material.color;
-		t1.a=0;
-		GetComponent<Renderer>().material.color=t1;
+		var color=GetComponent<Renderer>().material.color;
+		color.a=0;
+		GetComponent<Renderer>().material.color=color;
 	}
 	 public void Update ()
 	{

@@ -11,16 +11,14 @@ public class TitleSubPrinciples:MonoBehaviour
 	    if(gameObject.name=="Title"+mode)
 		{
 			var xAxis=CustomFunctions.LerpEase(transform.position.x,0,0.05f);
-			Vector3 t1;
-			t1=transform.position;
-			t1.x=xAxis;
-			transform.position=t1;
+			Vector3 position=transform.position;
+			position.x=xAxis;
+			transform.position=position;
 		}else{
 			var xAxis=CustomFunctions.LerpEase(transform.position.x,-9,0.05f);
-			Vector3 t2;
-			t2=transform.position;
-			t2.x=xAxis;
-			transform.position=t2;
+			Vector3 position=transform.position;
+			position.x=xAxis;
+			transform.position=position;
 		}
 	}
 
